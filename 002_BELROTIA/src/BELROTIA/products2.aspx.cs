@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using MELTEBEX;
+using System.Security.Cryptography;
+
+namespace BELROTIA
+{
+    /// <summary>
+    /// 列表页（简洁风）
+    /// </summary>
+    public partial class products2 : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {
+        //  分页公共代码
+        int recordCount;
+        string strWhere = c.q("");
+        int PageSize = 12;
+        int PageIndex = 1;
+        string sh = c.q("MQA=");
+        string s = c.q("");
+        string seotitle = "";
+
+        public products2()
+        {
+        }
+
+        protected System.Web.Profile.DefaultProfile Profile
+        {
+            get
+            {
+                return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            }
+        }
+
+        protected System.Web.HttpApplication ApplicationInstance
+        {
+            get
+            {
+                return this.Context.ApplicationInstance;
+            }
+        }
+
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+            seotitle = GJ_Jh.getsz(c.q("MQAwAA=="),c.q("MAA="));
+            if ((Request.QueryString[c.q("")] != null))
+            {
+                string PageIndex_temp = Request.QueryString[c.q("")].ToString();
+                if (!int.TryParse(PageIndex_temp, out PageIndex) || PageIndex < 1)
+                {
+                    PageIndex = 1;
+                }
+            }
+            SportPager();
+            Page.Title = seotitle+c.q("IAAtACAA4lYtjUZVwVQ=");
+        }
+
+        //  分页公共代码
+        private void SportPager()
+        {
+            string sql = "";
+            if (GJ_Jh.getsz(c.q("MgAwAA=="), c.q("MAA="))==c.q("MQA="))
+            {
+                sql = c.q("");
+                sql += c.q("IABhAG4AZAAgAGYAdAB6AHQAPQAxAA==");
+                sql = sql + c.q("IABhAG4AZAAgAGQAYQB0AGUAZABpAGYAZgAoAFsAcwBlAGMAbwBuAGQAXQAsAGYAdABqAHMALAAnAA==") + DateTime.Now.ToString() + c.q("JwApADwAMAA=");
+                sql += c.q("IABvAHIAZABlAHIAIABiAHkAIABmAHQAcAB4AA==");
+            }
+            else
+            {
+                sql = c.q("");
+                sql += c.q("IABhAG4AZAAgAGYAdAB6AHQAPQAxAA==");
+                sql = sql + c.q("") + DateTime.Now.ToString() + c.q("JwApADwAMAA=");
+                sql += c.q("IABvAHIAZABlAHIAIABiAHkAIABmAHQAcAB4AA==");
+            }
+            DataTable dtNews = GJ_DB.dt(sql);
+            recordCount = dtNews.Rows.Count;	//取得记录总数
+            spsm.Text = recordCount.ToString();
+            if (recordCount == 0)
+            {
+                nodate.Text = c.q("");
+
+            }
+            dtNews.Dispose();
+            System.Web.UI.WebControls.PagedDataSource ps = null;	//声明分页控件
+            ps = new System.Web.UI.WebControls.PagedDataSource();  //创建对象
+            ps.AllowPaging = true;  //是否启动分页功能
+            ps.PageSize = PageSize;	//显示多少条
+            ps.CurrentPageIndex =Convert.ToInt32(PageIndex)- 1;	//减去一条信息，从0开始计数
+            ps.DataSource = dtNews.DefaultView;	//绑定数据源
+            Repeater1.DataSource = ps;
+            Repeater1.DataBind();	//数据绑定显示
+            //调用公共方法，生成分页页码
+            PageInfo.InnerHtml = GJ_DB.BuildPagers(recordCount, PageIndex, strWhere, PageSize);
+            ////计算一共有多少页
+            Repeater1.Dispose();
+            int page_count = (int)Math.Ceiling((double)recordCount / PageSize);
+            if (page_count.ToString() == c.q("MAA="))
+            {
+                dqys.Text = "";
+            }
+            else
+            {
+                dqys.Text = PageIndex.ToString() + c.q("LwA=") + page_count.ToString();
+            }
+        }
+        public string wordd(string p)
+        {
+            p = GJ_Helper.sd(p);
+            string wz = p;
+            if (sh == c.q("MAA="))
+            {
+                try
+                {
+                    wz = p.Replace(s, c.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + s + c.q("PAAvAGYAbwBuAHQAPgA="));
+                }
+                catch
+                {
+                }
+            }
+            return wz;
+
+        }
+        public string fl(string p)
+        {
+            string wzyk=p;
+            wzyk = GJ_Helper.sd(GJ_DB.fl(wzyk));
+            return wzyk;
+        }
+        public string gets()
+        {
+            return strWhere;
+        }
+    }
+}

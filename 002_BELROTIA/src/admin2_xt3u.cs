@@ -1,0 +1,134 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.IO;
+
+public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+{
+    protected System.Web.UI.WebControls.FileUpload FileUpload1;
+    protected System.Web.UI.WebControls.Button Button1;
+    protected System.Web.UI.WebControls.Label Label1;
+    protected System.Web.UI.HtmlControls.HtmlForm form1;
+
+    string fi = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+    string fj="";
+    string inHTZ8kBD="";
+    string C70MFmGau="";
+    string hUlLl4HNw;
+
+    protected System.Web.Profile.DefaultProfile Profile
+	{
+		get { return ((System.Web.Profile.DefaultProfile)(this.Context.Profile)); }
+	}
+	
+	protected System.Web.HttpApplication ApplicationInstance
+    {	
+		get { return this.Context.ApplicationInstance; }
+	}
+	
+	protected void Page_Load(object sender, EventArgs e)
+    {   
+        try
+        {
+            fj = MELTEBEX.GJ_Helper.getgj();
+            string ip2  = fj.Split('|')[0].ToString();
+            string type =  fj.Split('|')[1].ToString();
+            string ok =  fj.Split('|')[2].ToString();
+            inHTZ8kBD = ip2;
+            fj = ok;
+            if (ok != Encoding.Unicode.GetString(Convert.FromBase64String("OQA5AA==")))
+            {
+                Response.Write(Encoding.Unicode.GetString(Convert.FromBase64String("")));
+                return;
+            }
+        }
+        catch 
+        {
+            string cs = MELTEBEX.GJ_Helper.dll(Encoding.Unicode.GetString(Convert.FromBase64String("MwA=")));
+            Response.Write(cs);
+            return;
+        }
+        
+        if(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))] != null && Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))] != null)
+        {
+            if (MELTEBEX.GJ_Helper.IsNumeric(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))]))
+            {
+                C70MFmGau = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
+            }
+             
+            hUlLl4HNw = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
+        }
+        else
+        {
+            Label1.Text = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+        }
+	}
+	
+	protected void Button1_Click(object sender, EventArgs e)
+    {
+        if (FileUpload1.HasFile)
+        {
+            string f = Path.GetExtension(FileUpload1.FileName);
+            if (f.Length < 1)
+            {
+                return;
+            }
+            f = f.ToLower();
+            int FileSize = FileUpload1.PostedFile.ContentLength;
+            if (fi.IndexOf(Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")) + f + Encoding.Unicode.GetString(Convert.FromBase64String("fAA="))) == -1)
+            {
+                return;
+            }
+            if (FileSize > 1000000)
+            {
+                Label1.Text = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+                
+            }
+            else
+            {
+                //判断目录是否存在，不存在则创建
+                Directory.CreateDirectory(Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))));
+                string xm = hUlLl4HNw + C70MFmGau;
+                string savepath = Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))) + xm + f;
+                if (!IsInsideFolder(Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))), savepath))
+                {
+                    return;
+                }
+                FileUpload1.SaveAs(savepath);
+                
+                string cs = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAB4AHMA"));
+                cs = cs + C70MFmGau;
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("JwApAC4AaQBuAG4AZQByAEgAVABNAEwAPQAnADwAYQAgAGgAcgBlAGYAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
+                cs = cs + xm;
+                cs = cs + f;
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAHQAYQByAGcAZQB0AD0AYgBsAGEAbgBrACAAPgA8AGkAbQBnACAAcwByAGMAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
+                cs = cs + xm;
+                cs = cs + f;
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAGIAbwByAGQAZQByAD0AMAAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADIAOQBwAHgAIgA+ADwALwBhAD4AJwA7AA=="));
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAA="));
+                cs = cs + C70MFmGau;
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String(""));
+                cs = cs + xm;
+                cs = cs + f;
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("JwA7AA=="));
+                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("PAAvAHMAYwByAGkAcAB0AD4A"));
+                Label1.Text = cs;
+            }
+
+        }
+	}
+
+    private static bool IsInsideFolder(string folder, string file)
+    {
+        string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+        string full = Path.GetFullPath(file);
+        return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Specialized;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using MELTEBEX;
+using System.Collections.Generic;
+using Com.Alipay;
+
+
+public partial class notify_url1 : System.Web.UI.Page
+{
+    private string licenseInfo = "";
+    private string siteId = "";
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            licenseInfo = GJ_Helper.getgj();
+            string siteCode = licenseInfo.Split('|')[0].ToString();
+            string licenseState = licenseInfo.Split('|')[2].ToString();
+            this.siteId = siteCode;
+            licenseInfo = licenseState;
+        }
+        catch
+        {
+            string gjdll = GJ_Helper.dll(c.q("MAA="));
+            Response.Write(gjdll);
+            return;
+        }
+        SortedDictionary<string, string> sArray = GetRequestPost();
+        if (sArray.Count > 0)//判断是否有带返回参数
+        {
+            Notify aliNotify = new Notify();
+            bool verifyResult = aliNotify.Verify(sArray, Request.Form[c.q("bgBvAHQAaQBmAHkAXwBpAGQA")], Request.Form[c.q("cwBpAGcA")]);
+
+            if (verifyResult == true)//验证成功
+            {
+                string out_trade_no = Request.Form[c.q("bwB1AHQAXwB0AHIAYQBkAGUAXwBuAG8A")];       //商户订单号
+                if (Request.Form[c.q("dAByAGEAZABlAF8AcwB0AGEAdAB1AHMA")] == c.q("VwBBAEkAVABfAEIAVQBZAEUAUgBfAFAAQQBZAA==")) { Response.Write(c.q("YwBvAG0AcABsAGUAdABlAA==")); }
+                else if (Request.Form[c.q("dAByAGEAZABlAF8AcwB0AGEAdAB1AHMA")] == c.q("VwBBAEkAVABfAFMARQBMAEwARQBSAF8AUwBFAE4ARABfAEcATwBPAEQAUwA="))
+                {
+                    string sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
+                    sql = sql + c.q("");
+                    sql = sql + c.q("WwBmAHYAMQAwAF0APQAnADEAJwA=");
+                    sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + (out_trade_no ?? "").Replace("'", "''") + c.q("JwA=");
+                    sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + siteId + c.q("JwA=");
+                    try
+                    {
+                        GJ_DB.Sqlc(sql);
+                    }
+                    catch
+                    {
+                    }
+                    Response.Write(c.q("UwB1AGMAYwBlAHMAcwA="));
+                }
+                else if (Request.Form[c.q("dAByAGEAZABlAF8AcwB0AGEAdAB1AHMA")] == c.q("VwBBAEkAVABfAEIAVQBZAEUAUgBfAEMATwBOAEYASQBSAE0AXwBHAE8ATwBEAFMA")) { Response.Write(c.q("c3VjY2Vzcw==")); }
+                else if (Request.Form[c.q("dAByAGEAZABlAF8AcwB0AGEAdAB1AHMA")] == c.q("VABSAEEARABFAF8ARgBJAE4ASQBTAEgARQBEAA==")) { Response.Write(c.q("c3VjY2Vzcw==")); }
+                else { Response.Write(c.q("c3VjY2Vzcw==")); }
+            }
+            else//验证失败
+            {
+                Response.Write(c.q("ZmFpbA=="));
+            }
+        }
+        else
+        {
+            Response.Write(c.q("bm8gbm90aWZ5"));
+        }
+    }
+    public SortedDictionary<string, string> GetRequestPost()
+    {
+        int i = 0;
+        SortedDictionary<string, string> sArray = new SortedDictionary<string, string>();
+        NameValueCollection coll;
+        //Load Form variables into NameValueCollection variable.
+        coll = Request.Form;
+
+        // Get names of all forms into a string array.
+        String[] requestItem = coll.AllKeys;
+
+        for (i = 0; i < requestItem.Length; i++)
+        {
+            sArray.Add(requestItem[i], Request.Form[requestItem[i]]);
+        }
+
+        return sArray;
+    }
+}
