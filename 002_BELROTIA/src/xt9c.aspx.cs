@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using MELTEBEX;
 
 public partial class admin2_xt9c : System.Web.UI.Page {
-    private string xt9fszcs = MELTEBEX.ENCODE("MAA=");
+    private string xt9fszcs = c.q("MAA=");
     private string bbb = "";
     private string backurl = "";
     private string aspxurl = "";
@@ -28,58 +28,58 @@ public partial class admin2_xt9c : System.Web.UI.Page {
             string q5 = qq.Split('|')[2].ToString();
             aspxurl = q1;
             qq = q5;
-            if (q5 != MELTEBEX.ENCODE("OQA5AA==")) {
+            if (q5 != c.q("OQA5AA==")) {
                 Response.Write("");
                 return;
             }
         } catch {
-            string ssq = GJ_Helper.dll(MELTEBEX.ENCODE("MwA="));
+            string ssq = GJ_Helper.dll(c.q("MwA="));
             Response.Write(ssq);
             return;
         }
         try {
-            xhid = Request.Form[MELTEBEX.ENCODE("")].ToString().Trim();
-            bbb = Request.Form[MELTEBEX.ENCODE("")].ToString().Trim();
-            if (xhid == MELTEBEX.ENCODE("MQAwADEA")) {
-                xt9fszcs = MELTEBEX.ENCODE("MQAwADEA");
+            xhid = Request.Form[c.q("")].ToString().Trim();
+            bbb = Request.Form[c.q("")].ToString().Trim();
+            if (xhid == c.q("MQAwADEA")) {
+                xt9fszcs = c.q("MQAwADEA");
             }
-            if (xhid == MELTEBEX.ENCODE("NAA=")) {
-                xt9fszcs = MELTEBEX.ENCODE("NAA=");
+            if (xhid == c.q("NAA=")) {
+                xt9fszcs = c.q("NAA=");
             }
-            if (xhid == MELTEBEX.ENCODE("NQA=")) {
-                xt9fszcs = MELTEBEX.ENCODE("NQA=");
+            if (xhid == c.q("NQA=")) {
+                xt9fszcs = c.q("NQA=");
             }
         } catch {
-            xt9fszcs = MELTEBEX.ENCODE("MAA=");
-            backurl += MELTEBEX.ENCODE("DQAKAB1Sy1kWUzFZJY0CMA==");
+            xt9fszcs = c.q("MAA=");
+            backurl += c.q("DQAKAB1Sy1kWUzFZJY0CMA==");
         }
-        if (xt9fszcs == MELTEBEX.ENCODE("MQAwADEA") || xt9fszcs == MELTEBEX.ENCODE("MgA=") || xt9fszcs == MELTEBEX.ENCODE("MwA=") || xt9fszcs == MELTEBEX.ENCODE("NgA=") || xt9fszcs == MELTEBEX.ENCODE("NwA=")) {
+        if (xt9fszcs == c.q("MQAwADEA") || xt9fszcs == c.q("MgA=") || xt9fszcs == c.q("MwA=") || xt9fszcs == c.q("NgA=") || xt9fszcs == c.q("NwA=")) {
             if (bbb == "") {
-                xt9fszcs = MELTEBEX.ENCODE("MAA=");
-                backurl += MELTEBEX.ENCODE("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA=");
+                xt9fszcs = c.q("MAA=");
+                backurl += c.q("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA=");
             }
         }
         if (xhid == "") {
-            xt9fszcs = MELTEBEX.ENCODE("MAA=");
-            backurl += MELTEBEX.ENCODE("");
+            xt9fszcs = c.q("MAA=");
+            backurl += c.q("");
         }
-        if (xt9fszcs == MELTEBEX.ENCODE("MQAwADEA")) {
-            dlkg = GJ_Helper.se(Request.Form[MELTEBEX.ENCODE("cwB6ADEA")].ToString().Trim());
-            glymc = GJ_Helper.se(Request.Form[MELTEBEX.ENCODE("bABrADEA")].ToString().Trim());
-            glymm = Request.Form[MELTEBEX.ENCODE("")].ToString().Trim();
-            fl = GJ_Helper.se(Request.Form[MELTEBEX.ENCODE("dwB6ADEA")].ToString().Trim());
+        if (xt9fszcs == c.q("MQAwADEA")) {
+            dlkg = GJ_Helper.se(Request.Form[c.q("cwB6ADEA")].ToString().Trim());
+            glymc = GJ_Helper.se(Request.Form[c.q("bABrADEA")].ToString().Trim());
+            glymm = Request.Form[c.q("")].ToString().Trim();
+            fl = GJ_Helper.se(Request.Form[c.q("dwB6ADEA")].ToString().Trim());
 
-            string path = Server.MapPath(MELTEBEX.ENCODE(""));
-            GJ_Jh.xmlu(path, MELTEBEX.ENCODE(""), MELTEBEX.ENCODE(""), dlkg);
-            GJ_Jh.xmlu(path, MELTEBEX.ENCODE(""), MELTEBEX.ENCODE("bABpAG4AawA="), glymc);
-            GJ_Jh.xmlu(path, MELTEBEX.ENCODE(""), MELTEBEX.ENCODE(""), glymm);
-            GJ_Jh.xmlu(path, MELTEBEX.ENCODE(""), MELTEBEX.ENCODE(""), fl);
-            backurl += MELTEBEX.ENCODE("EGKfUu5POWXLU8Vg3o+lYwIwDQAKAA==");
+            string path = Server.MapPath(c.q(""));
+            GJ_Jh.xmlu(path, c.q(""), c.q(""), dlkg);
+            GJ_Jh.xmlu(path, c.q(""), c.q("bABpAG4AawA="), glymc);
+            GJ_Jh.xmlu(path, c.q(""), c.q(""), glymm);
+            GJ_Jh.xmlu(path, c.q(""), c.q(""), fl);
+            backurl += c.q("EGKfUu5POWXLU8Vg3o+lYwIwDQAKAA==");
         }
-        uid = uid.Replace(MELTEBEX.ENCODE("fAA="), MELTEBEX.ENCODE("IAA="));
+        uid = uid.Replace(c.q("fAA="), c.q("IAA="));
         uid = uid.Trim();
-        uid = uid.Replace(MELTEBEX.ENCODE("IAA="), MELTEBEX.ENCODE("fAA="));
-        backurl = backurl + MELTEBEX.ENCODE("PQA9AA==") + uid + MELTEBEX.ENCODE("PQA9AA==") + xt9fszcs;
+        uid = uid.Replace(c.q("IAA="), c.q("fAA="));
+        backurl = backurl + c.q("PQA9AA==") + uid + c.q("PQA9AA==") + xt9fszcs;
         Response.Write(backurl);
     }
 }

@@ -13,11 +13,11 @@ public partial class admin2_xx1 : System.Web.UI.Page {
     private int PageSize = 20;
     //默认显示的页数 
     private int CurrencyPage = 1;
-    private string zt9fszcs = MELTEBEX.ENCODE("MQA=");
-    private string PagePath = MELTEBEX.ENCODE("");
-    private string klb = MELTEBEX.ENCODE("");
-    private string qy = MELTEBEX.ENCODE("awA=");
-    private string qgh = MELTEBEX.ENCODE("MAA=");
+    private string zt9fszcs = c.q("MQA=");
+    private string PagePath = c.q("");
+    private string klb = c.q("");
+    private string qy = c.q("awA=");
+    private string qgh = c.q("MAA=");
     protected void Page_Load(object sender, EventArgs e) {
         try {
             qgh = GJ_Helper.getgj();
@@ -25,30 +25,30 @@ public partial class admin2_xx1 : System.Web.UI.Page {
             string q2 = qgh.Split('|')[1].ToString();
             string q5 = qgh.Split('|')[2].ToString();
             qgh = q5;
-            if (q5 != MELTEBEX.ENCODE("OQA5AA==")) {
+            if (q5 != c.q("OQA5AA==")) {
                 Response.Write("");
                 return;
             }
         } catch {
-            string ssq = GJ_Helper.dll(MELTEBEX.ENCODE("MwA="));
+            string ssq = GJ_Helper.dll(c.q("MwA="));
             Response.Write(ssq);
             return;
         }
-        if (Request.QueryString[MELTEBEX.ENCODE("")] != null) {
-            string aconsoleix = Request.QueryString[MELTEBEX.ENCODE("")].ToString();
+        if (Request.QueryString[c.q("")] != null) {
+            string aconsoleix = Request.QueryString[c.q("")].ToString();
             if (!Int32.TryParse(aconsoleix, out CurrencyPage)) { CurrencyPage = 1; };
         }
         //搜索
-        if (Request.QueryString[MELTEBEX.ENCODE("")] != null) {
-            PagePath = Request.QueryString.ToString().Replace(MELTEBEX.ENCODE(""), "");
+        if (Request.QueryString[c.q("")] != null) {
+            PagePath = Request.QueryString.ToString().Replace(c.q(""), "");
             PagePath = Server.UrlDecode(PagePath);
             int byj = 0;
             int ss = 0;
             int substrlength = 0;
             int sslength = 0;
-            if (PagePath.IndexOf(MELTEBEX.ENCODE("")) > 0) {
+            if (PagePath.IndexOf(c.q("")) > 0) {
                 byj = 0;
-                ss = PagePath.IndexOf(MELTEBEX.ENCODE(""));
+                ss = PagePath.IndexOf(c.q(""));
                 substrlength = byj;
                 sslength = ss - byj;
                 klb = PagePath.Substring(substrlength, sslength);
@@ -56,26 +56,26 @@ public partial class admin2_xx1 : System.Web.UI.Page {
             else {
                 klb = PagePath;
             }
-            PagePath = MELTEBEX.ENCODE("") + Server.UrlEncode(PagePath);
-            zt9fszcs = MELTEBEX.ENCODE("MAA=");
+            PagePath = c.q("") + Server.UrlEncode(PagePath);
+            zt9fszcs = c.q("MAA=");
             if (TextBox1.Text.ToString().Length > 0) {
-                PagePath = MELTEBEX.ENCODE("") + Server.UrlEncode(TextBox1.Text.ToString());
-                zt9fszcs = MELTEBEX.ENCODE("MQA=");
+                PagePath = c.q("") + Server.UrlEncode(TextBox1.Text.ToString());
+                zt9fszcs = c.q("MQA=");
                 klb = TextBox1.Text;
             }
             klb = GJ_Helper.FunStr(klb);
             TextBox1.Text = klb;
         }
-        if (Request.QueryString[MELTEBEX.ENCODE("bABiAA==")] != null) {
-            PagePath = Request.QueryString.ToString().Replace(MELTEBEX.ENCODE("bABiAD0A"), "");
+        if (Request.QueryString[c.q("bABiAA==")] != null) {
+            PagePath = Request.QueryString.ToString().Replace(c.q("bABiAD0A"), "");
             PagePath = Server.UrlDecode(PagePath);
             int byj = 0;
             int ss = 0;
             int substrlength = 0;
             int sslength = 0;
-            if (PagePath.IndexOf(MELTEBEX.ENCODE("")) > 0) {
+            if (PagePath.IndexOf(c.q("")) > 0) {
                 byj = 0;
-                ss = PagePath.IndexOf(MELTEBEX.ENCODE(""));
+                ss = PagePath.IndexOf(c.q(""));
                 substrlength = byj;
                 sslength = ss - byj;
                 qy = PagePath.Substring(substrlength, sslength);
@@ -83,7 +83,7 @@ public partial class admin2_xx1 : System.Web.UI.Page {
             else {
                 qy = PagePath;
             }
-            PagePath = MELTEBEX.ENCODE("bABiAD0A") + Server.UrlEncode(PagePath);
+            PagePath = c.q("bABiAD0A") + Server.UrlEncode(PagePath);
         }
         //赋标签选择
         //屏蔽通配符
@@ -93,27 +93,27 @@ public partial class admin2_xx1 : System.Web.UI.Page {
     }
     private void show_tg() {
         String openSQlStr = "";
-        if (zt9fszcs == MELTEBEX.ENCODE("MAA=")) {
-            btxs.Text = MELTEBEX.ENCODE("") + klb + MELTEBEX.ENCODE("HSA=");
+        if (zt9fszcs == c.q("MAA=")) {
+            btxs.Text = c.q("") + klb + c.q("HSA=");
             string strkey = Server.UrlEncode(klb);
-            strkey = strkey.Replace(MELTEBEX.ENCODE("JQA="), MELTEBEX.ENCODE("fgA="));
-            openSQlStr = MELTEBEX.ENCODE("") + strkey + MELTEBEX.ENCODE("JQAnAA==");
-            openSQlStr = openSQlStr + MELTEBEX.ENCODE("bwByACAAZgB4AGIAdAAgAGwAaQBrAGUAIAAnACUA") + strkey + MELTEBEX.ENCODE("JQAnAA==");
-            openSQlStr = openSQlStr + MELTEBEX.ENCODE("");
+            strkey = strkey.Replace(c.q("JQA="), c.q("fgA="));
+            openSQlStr = c.q("") + strkey + c.q("JQAnAA==");
+            openSQlStr = openSQlStr + c.q("bwByACAAZgB4AGIAdAAgAGwAaQBrAGUAIAAnACUA") + strkey + c.q("JQAnAA==");
+            openSQlStr = openSQlStr + c.q("");
         }
         else {
-            openSQlStr = MELTEBEX.ENCODE("");
-            openSQlStr = openSQlStr + MELTEBEX.ENCODE("");
+            openSQlStr = c.q("");
+            openSQlStr = openSQlStr + c.q("");
         }
-        if (qy != MELTEBEX.ENCODE("awA=")) {
-            btxs.Text = GJ_Helper.sd(GJ_DB.fl2(qy)) + MELTEBEX.ENCODE("4U9vYBdSaIg=");
-            openSQlStr = MELTEBEX.ENCODE("") + qy + MELTEBEX.ENCODE("JwA=");
-            openSQlStr = openSQlStr + MELTEBEX.ENCODE("");
+        if (qy != c.q("awA=")) {
+            btxs.Text = GJ_Helper.sd(GJ_DB.fl2(qy)) + c.q("4U9vYBdSaIg=");
+            openSQlStr = c.q("") + qy + c.q("JwA=");
+            openSQlStr = openSQlStr + c.q("");
         }
         DataTable dt = GJ_DB.dt(openSQlStr);
         aScoreNum = dt.Rows.Count;
         if (aScoreNum == 0) {
-            nodate.Text = MELTEBEX.ENCODE("");
+            nodate.Text = c.q("");
         }
         dt.Dispose();
         PagedDataSource aScorePDS = new PagedDataSource();
@@ -127,14 +127,14 @@ public partial class admin2_xx1 : System.Web.UI.Page {
         Repeater1.Dispose();
     }
     protected void Button1_Click(object sender, EventArgs e) {
-        PagePath = MELTEBEX.ENCODE("") + Server.UrlEncode(TextBox1.Text.ToString());
-        Response.Redirect(MELTEBEX.ENCODE("eAB4ADEALgBhAHMAcAB4AD8A") + PagePath);
+        PagePath = c.q("") + Server.UrlEncode(TextBox1.Text.ToString());
+        Response.Redirect(c.q("eAB4ADEALgBhAHMAcAB4AD8A") + PagePath);
     }
     public string wordd(string p) {
         string ss = p;
-        if (zt9fszcs == MELTEBEX.ENCODE("MAA=")) {
+        if (zt9fszcs == c.q("MAA=")) {
             try {
-                ss = p.Replace(klb, MELTEBEX.ENCODE("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + klb + MELTEBEX.ENCODE("PAAvAGYAbwBuAHQAPgA="));
+                ss = p.Replace(klb, c.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + klb + c.q("PAAvAGYAbwBuAHQAPgA="));
             }
             catch {
             }
@@ -148,23 +148,23 @@ public partial class admin2_xx1 : System.Web.UI.Page {
     }
     public string sj(string p, string p2) {
         string xsxhtm = "";
-        if (p == MELTEBEX.ENCODE("MQA=")) {
-            xsxhtm = MELTEBEX.ENCODE("") + p2 + MELTEBEX.ENCODE("");
+        if (p == c.q("MQA=")) {
+            xsxhtm = c.q("") + p2 + c.q("");
         }
         else {
-            xsxhtm = MELTEBEX.ENCODE("") + p2 + MELTEBEX.ENCODE("");
+            xsxhtm = c.q("") + p2 + c.q("");
         }
         return xsxhtm;
     }
     public string ghxs(string p) {
         string sss = "";
-        sss = MELTEBEX.ENCODE("WwA8AGEAIABoAHIAZQBmAD0AIgB4AHgAMQBhAC4AYQBzAHAAeAA/AGkAZAA9AA==") + p + MELTEBEX.ENCODE("IgA+AO5POWU8AC8AYQA+AF0AIAA=");
-        sss = sss + MELTEBEX.ENCODE("") + p + MELTEBEX.ENCODE("");
+        sss = c.q("WwA8AGEAIABoAHIAZQBmAD0AIgB4AHgAMQBhAC4AYQBzAHAAeAA/AGkAZAA9AA==") + p + c.q("IgA+AO5POWU8AC8AYQA+AF0AIAA=");
+        sss = sss + c.q("") + p + c.q("");
         return sss;
     }
     public string xz(string id) {
         string oo = "";
-        oo = MELTEBEX.ENCODE("") + id + MELTEBEX.ENCODE("");
+        oo = c.q("") + id + c.q("");
         return oo;
     }
     public string rfh() {

@@ -23,53 +23,53 @@ public partial class admin2_xx1a : System.Web.UI.Page {
             string q5 = qq.Split('|')[2].ToString();
             qgh = q1;
             qq = q5;
-            if (q5 != MELTEBEX.ENCODE("OQA5AA==")) {
+            if (q5 != c.q("OQA5AA==")) {
                 Response.Write("");
                 return;
             }
         } catch {
-            string ssq = GJ_Helper.dll(MELTEBEX.ENCODE("MwA="));
+            string ssq = GJ_Helper.dll(c.q("MwA="));
             Response.Write(ssq);
             return;
         }
         if (this.Page.IsPostBack == false) {
             showxb();
         }
-        if (Request.QueryString[MELTEBEX.ENCODE("")] != null) {
-            string NewsID = GJ_Helper.FunStr(Request.QueryString[MELTEBEX.ENCODE("")].ToString());
+        if (Request.QueryString[c.q("")] != null) {
+            string NewsID = GJ_Helper.FunStr(Request.QueryString[c.q("")].ToString());
             if (this.Page.IsPostBack == false) {
                 GetNews(NewsID);
             }
-            btxs.Text = MELTEBEX.ENCODE("7k85ZUSNmWU=");
+            btxs.Text = c.q("7k85ZUSNmWU=");
         } else {
-            btxs.Text = MELTEBEX.ENCODE("+22gUuFPb2A=");
-            Label1.Text = MELTEBEX.ENCODE("");
+            btxs.Text = c.q("+22gUuFPb2A=");
+            Label1.Text = c.q("");
         }
     }
     private void GetNews(String newsid) {
         string openSQlStr = "";
-        openSQlStr = openSQlStr + MELTEBEX.ENCODE("") + newsid + MELTEBEX.ENCODE("JwA7AA==");
+        openSQlStr = openSQlStr + c.q("") + newsid + c.q("JwA7AA==");
         DataTable newpath = GJ_DB.dt(openSQlStr);
         int count = newpath.Rows.Count;
         if (count > 0) {
 
-            TextBox1.Text = GJ_Helper.sd(newpath.Rows[0][MELTEBEX.ENCODE("ZgB4AGIAdAA=")].ToString());/*标题*/
-            TextBox2.Text = newpath.Rows[0][MELTEBEX.ENCODE("ZgB4AHAAeAA=")].ToString();/*排序值*/
-            hrr.Text = GJ_Helper.sd(GJ_DB.fl2(newpath.Rows[0][MELTEBEX.ENCODE("")].ToString()));/*标签*/
-            HiddenField1.Value = newpath.Rows[0][MELTEBEX.ENCODE("")].ToString();/*id*/
-            hid_mbbd.Value = GJ_Helper.sd(newpath.Rows[0][MELTEBEX.ENCODE("ZgB4AHoAdwA=")].ToString()).Replace(MELTEBEX.ENCODE("JABkAHoAJAAvAA=="), MELTEBEX.ENCODE("LgAuAC8A"));
+            TextBox1.Text = GJ_Helper.sd(newpath.Rows[0][c.q("ZgB4AGIAdAA=")].ToString());/*标题*/
+            TextBox2.Text = newpath.Rows[0][c.q("ZgB4AHAAeAA=")].ToString();/*排序值*/
+            hrr.Text = GJ_Helper.sd(GJ_DB.fl2(newpath.Rows[0][c.q("")].ToString()));/*标签*/
+            HiddenField1.Value = newpath.Rows[0][c.q("")].ToString();/*id*/
+            hid_mbbd.Value = GJ_Helper.sd(newpath.Rows[0][c.q("ZgB4AHoAdwA=")].ToString()).Replace(c.q("JABkAHoAJAAvAA=="), c.q("LgAuAC8A"));
             string oden = "";
-            oden = oden + MELTEBEX.ENCODE("") + newpath.Rows[0][MELTEBEX.ENCODE("")].ToString() + MELTEBEX.ENCODE("JwA7AA==");/*属性*/
-            DropDownList1.Text = newpath.Rows[0][MELTEBEX.ENCODE("")].ToString();
-            Label1.Text = MELTEBEX.ENCODE("") + oden + MELTEBEX.ENCODE("PAAvAHMAYwByAGkAcAB0AD4A");
+            oden = oden + c.q("") + newpath.Rows[0][c.q("")].ToString() + c.q("JwA7AA==");/*属性*/
+            DropDownList1.Text = newpath.Rows[0][c.q("")].ToString();
+            Label1.Text = c.q("") + oden + c.q("PAAvAHMAYwByAGkAcAB0AD4A");
         } else {
-            Label1.Text = MELTEBEX.ENCODE("");
+            Label1.Text = c.q("");
         }
         newpath.Dispose();
     }
     private void showxb() {
-        DropDownList1.Items.Add(new ListItem(MELTEBEX.ENCODE(""), MELTEBEX.ENCODE("MQA=")));
-        DropDownList1.Items.Add(new ListItem(MELTEBEX.ENCODE("gmYNTj5mOnk="), MELTEBEX.ENCODE("MAA=")));
+        DropDownList1.Items.Add(new ListItem(c.q(""), c.q("MQA=")));
+        DropDownList1.Items.Add(new ListItem(c.q("gmYNTj5mOnk="), c.q("MAA=")));
         DropDownList1.Dispose();
     }
 

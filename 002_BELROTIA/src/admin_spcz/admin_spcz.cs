@@ -19,5 +19,23 @@ namespace admin_spcz {
             this.Invoke("delete", new object[] {
                         p});
         }
+        
+        /// <remarks/>
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Maticsoft.XZM/insert", RequestNamespace="Maticsoft.XZM", ResponseNamespace="Maticsoft.XZM", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void insert(string p) {
+            this.Invoke("insert", new object[] {
+                        p});
+        }
+        
+        /// <remarks/>
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Maticsoft.XZM/edit", RequestNamespace="Maticsoft.XZM", ResponseNamespace="Maticsoft.XZM", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string edit(string p, string p2) {
+            object[] results = this.Invoke("edit", new object[] {
+                        p,
+                        p2});
+            return ((string)(results[0]));
+        }
     }
 }

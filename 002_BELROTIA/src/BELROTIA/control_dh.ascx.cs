@@ -1,0 +1,6 @@
+namespace BELROTIA
+{
+    public partial class control_dh : System.Web.UI.UserControl
+    {
+    }
+}

@@ -1,0 +1,4 @@
+public partial class hrsp4
+{
+    protected global::System.Web.UI.WebControls.Label Label1;
+}
