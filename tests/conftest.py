@@ -10,7 +10,7 @@ import requests
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 DB = os.path.join(ROOT, "002_BELROTIA", "src", "App_Data", "belrotia.db")
-ADMIN = "1|admin|OQA5AA=="  # the level that the admin pages compare with, as they write it
+LEVEL = "OQA5AA=="  # the level that the admin pages compare with, as they write it
 
 
 @pytest.fixture(scope="session")
@@ -43,8 +43,33 @@ def db(site):
     con.close()
 
 
+def signed_in(site, uid, name, level):
+    s = requests.Session()
+    r = s.get(site + "/stubs/signin.aspx", params={"id": uid, "name": name, "level": level}, timeout=120)
+    assert "signed in" in r.text
+    return s
+
+
 @pytest.fixture
 def admin(site):
-    s = requests.Session()
-    s.cookies.set("gj", requests.utils.quote(ADMIN))
-    return s
+    return signed_in(site, "1", "admin", LEVEL)
+
+
+@pytest.fixture
+def visitor(site):
+    return signed_in(site, "7", "ann", "0")
+
+
+@pytest.fixture(scope="session")
+def rules(site, tmp_path_factory):
+    """Calls MELTEBEX's static methods through tests/Rules.cs: rules([("GJ_Yz.IsNumeric", "12"), ...])."""
+    exe = str(tmp_path_factory.mktemp("rules") / "rules.exe")
+    bin_ = os.path.join(ROOT, "002_BELROTIA", "src", "bin")
+    subprocess.run(["mcs", "-nologo", "-out:" + exe, "-r:" + os.path.join(bin_, "MELTEBEX.dll"),
+                    os.path.join(ROOT, "tests", "Rules.cs")], check=True)
+
+    def call(calls):
+        out = subprocess.run(["mono", exe], input="".join("\t".join(c) + "\n" for c in calls), text=True,
+                             capture_output=True, check=True, env=dict(os.environ, MONO_PATH=bin_)).stdout
+        return out.split("\n")[:len(calls)]
+    return call

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="hrsp2" %>
+<!DOCTYPE html>
+<html>
+<head><title>hrsp2</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:Label ID="Label1" runat="server" />
+</form>
+</body>
+</html>
