@@ -66,7 +66,8 @@ def test_settings(site, admin):
     assert all('id="sz%d"' % i in r.text and 'id="lk%d"' % i in r.text for i in range(1, 11))
     assert "JwA7AA==ZABvAGMAdQBtAGUAbgB0AC4AZwBlAHQARQBsAGUAbQBlAG4AdABCAHkASQBkACgAIgBTAGUAbABlAGMAdAA0ACIAKQAuAHYAYQBsAHUAZQA9ACcAJwA7AA==" in r.text
     form = {"": "MQAwADEA", "cwB6ADEA": "on", "bABrADEA": "admin", "dwB6ADEA": "a b"}
-    assert admin.post(site + "/xt9c.aspx", data=form, timeout=120).text == "EGKfUu5POWXLU8Vg3o+lYwIwDQAKAA==PQA9AA==PQA9AA==MQAwADEA"
+    # the settings file's path is hidden, so saving fails, and says so
+    assert admin.post(site + "/xt9c.aspx", data=form, timeout=120).status_code == 500
     assert admin.post(site + "/xt9c.aspx", data={"": ""}, timeout=120).text == "PQA9AA==PQA9AA==MAA="
 
 

@@ -220,7 +220,7 @@ namespace MELTEBEX
                 }
                 xml.Save(path);
             }
-            catch { }
+            catch { throw; }
         }
 
         public static void xmlu(string path, string node, string attribute, string value)
@@ -238,7 +238,7 @@ namespace MELTEBEX
                     xe.SetAttribute(attribute, value);
                 xml.Save(path);
             }
-            catch { }
+            catch { throw; }
         }
 
         public static void xmld(string path, string node, string attribute)
@@ -256,7 +256,7 @@ namespace MELTEBEX
                     xe.RemoveAttribute(attribute);
                 xml.Save(path);
             }
-            catch { }
+            catch { throw; }
         }
 
         public static string jspd()
