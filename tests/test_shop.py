@@ -56,9 +56,10 @@ ORDER = {"": "MgAwADIA", "cwBoAFQAZQB4AHQAMQA=": "Ann", "cwBoAFQAZQB4AHQAMgA=": 
 
 
 def test_order(site, visitor):
-    # the order's statement is hidden and refused; the notice mail has no server and must not break the answer
+    # the order's statement is hidden and refused, so no notice mail goes out
     url = site + "/BELROTIA/admin2_mjsc.aspx"
     assert visitor.post(url, data=ORDER, timeout=120).text == "PQA9AA==PQA9AA==MgAwADIAPQA9AA=="
+    assert visitor.post(url, data={"": "R&D"}, timeout=120).text == "PQA9AA==PQA9AA==R&amp;DPQA9AA=="
     assert visitor.post(url, data=dict(ORDER, **{"cwBoAFQAZQB4AHQANQA=": "call me"}), timeout=120).text.endswith("PQA9AA==MAA=PQA9AA==")
     assert requests.post(url, data={}, timeout=120).text == "DQAKAB1Sy1kWUzFZJY0CMA==PQA9AA==PQA9AA==MAA=PQA9AA=="
 

@@ -34,12 +34,16 @@ namespace MELTEBEX
             return t;
         }
 
-        // runs a statement; throws when it fails
-        public static void Sqlc(string sql)
+        // runs a statement, its ? marks taking the values in order; throws when it fails
+        public static void Sqlc(string sql, params string[] values)
         {
             using (SqliteConnection cn = open())
             using (SqliteCommand cm = new SqliteCommand(sql, cn))
             {
+                foreach (string v in values)
+                {
+                    cm.Parameters.Add(new SqliteParameter { Value = v });
+                }
                 cm.ExecuteNonQuery();
             }
         }

@@ -77,6 +77,7 @@ public partial class Receive : System.Web.UI.Page
                 }
                 catch
                 {
+                    Response.StatusCode = 500;
                 }
                 
 

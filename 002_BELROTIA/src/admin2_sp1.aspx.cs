@@ -63,7 +63,7 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         if (Request.QueryString[Change.q("")] != null)
         {
             string valStr = Request.QueryString[Change.q("")].ToString();
-            if (!int.TryParse(valStr, out curindex))
+            if (!int.TryParse(valStr, out curindex) || curindex < 1)
             {
                 curindex = 1;
             }

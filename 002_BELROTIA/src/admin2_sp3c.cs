@@ -209,7 +209,7 @@ public class admin2_sp3c : System.Web.UI.Page
 		long numericId;
 		if (!long.TryParse(id, out numericId))
 		{
-			message = message + id + Str.q("");
+			message = message + HttpUtility.HtmlEncode(id) + Str.q("");
 			return;
 		}
 		string owner = MELTEBEX.GJ_Helper.sc3(id);

@@ -54,6 +54,8 @@ public partial class notify_url1 : System.Web.UI.Page
                     }
                     catch
                     {
+                        Response.Write(c.q("ZmFpbA=="));
+                        return;
                     }
                     Response.Write(c.q("UwB1AGMAYwBlAHMAcwA="));
                 }

@@ -53,7 +53,7 @@ public partial class notify_url2 : System.Web.UI.Page
                     {
                         GJ_DB.Sqlc(sql);
                     }
-                    catch  { }
+                    catch  { Response.Write(c.q("ZmFpbA==")); return; }
                 }
                 else if (Request.Form[c.q("dAByAGEAZABlAF8AcwB0AGEAdAB1AHMA")] == c.q("VABSAEEARABFAF8AUwBVAEMAQwBFAFMAUwA="))//交易成功结束
                 {
@@ -61,11 +61,12 @@ public partial class notify_url2 : System.Web.UI.Page
                     sql = sql + c.q("");
                     sql = sql + c.q("WwBmAHYAMQAwAF0APQAnADIAJwA=");
                     sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + (out_trade_no ?? "").Replace("'", "''") + c.q("JwA=");
+                    sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + siteId + c.q("JwA=");
                     try
                     {
                         GJ_DB.Sqlc(sql);
                     }
-                    catch  { }
+                    catch  { Response.Write(c.q("ZmFpbA==")); return; }
                 }
 
                 Response.Write(c.q("c3VjY2Vzcw=="));

@@ -36,7 +36,7 @@ public partial class admin2_xx1 : System.Web.UI.Page {
         }
         if (Request.QueryString[c.q("")] != null) {
             string aconsoleix = Request.QueryString[c.q("")].ToString();
-            if (!Int32.TryParse(aconsoleix, out CurrencyPage)) { CurrencyPage = 1; };
+            if (!Int32.TryParse(aconsoleix, out CurrencyPage) || CurrencyPage < 1) { CurrencyPage = 1; };
         }
         //搜索
         if (Request.QueryString[c.q("")] != null) {

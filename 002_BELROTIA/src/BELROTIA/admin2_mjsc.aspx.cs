@@ -171,7 +171,7 @@ namespace BELROTIA
             linkText = linkText.Replace(c.q("fAA="), c.q("IAA="));
             linkText = linkText.Trim();
             linkText = linkText.Replace(c.q("IAA="), c.q("fAA="));
-            message += c.q("PQA9AA==") + linkText + c.q("PQA9AA==") + action + c.q("PQA9AA==") + resultText;
+            message += c.q("PQA9AA==") + linkText + c.q("PQA9AA==") + HttpUtility.HtmlEncode(action) + c.q("PQA9AA==") + resultText;
             /////释放数据
             Response.Write(message);
         }
@@ -242,6 +242,7 @@ namespace BELROTIA
             double ur_jg = 0;
             double ur_isje_jg = 0;
             string ur_sl = c.q("MAA=");
+            bool itemsSaved = true;
             for (int i = 0; i < itemCount; i++)
             {
                 if (Request.Cookies[c.q("")][c.q("") + i] != "" & Request.Cookies[c.q("")][c.q("") + i] != null)
@@ -262,13 +263,14 @@ namespace BELROTIA
                     sql += c.q("JwA=") + SqlSafe(Request.Cookies[c.q("")][c.q("") + i]) + c.q("JwAsACAAJwA=") + SqlSafe(Request.Cookies[c.q("")][c.q("") + i]) + c.q("JwAsACAA");
                     sql += c.q("JwA=") + SqlSafe(Request.Cookies[c.q("QwB4AHQA")][c.q("QwB4AHQA") + i]) + c.q("");
                     sql += SqlSafe(userId) + c.q("JwAsAA==");
-                    sql += SqlSafe(ur_sl) + c.q("KQA=");
+                    sql += c.q("PwA=") + c.q("KQA=");
                     try
                     {
-                        GJ_DB.Sqlc(sql);
+                        GJ_DB.Sqlc(sql, ur_sl);
                     }
                     catch
                     {
+                        itemsSaved = false;
                     }
                 }
             }
@@ -302,7 +304,7 @@ namespace BELROTIA
                 canSave = c.q("MAA=");
             }
 
-            if (canSave == c.q("MQA="))
+            if (canSave == c.q("MQA=") && itemsSaved)
             {
                 sql = c.q("SQBOAFMARQBSAFQAIABJAE4AVABPACAAWwBHAEoAXwBEAGQAXQAgAA==");
                 sql += c.q("KABbAGYAdgAxAF0ALABbAGYAdgAyAF0ALAA=") + c.q("") + c.q("") + c.q("") + c.q("") + c.q("WwBmAHYAMQAwAF0ALABbAGYAdgAxADgAXQAsAA==") + c.q("WwBmAHYAMQAxAF0ALABbAGYAdgAxADIAXQAsAA==") + c.q("") + c.q("WwBmAHYAMQA1AF0ALABbAGYAdgAxADYAXQAsAA==") + c.q("WwBmAHYAMQA3AF0AKQAgAFYAQQBMAFUARQBTACAAKAA=");
@@ -311,14 +313,14 @@ namespace BELROTIA
                 sql += c.q("JwA=") + shText2 + c.q("JwAsACAAJwA=") + SqlSafe(shText3) + c.q("JwAsACAA");
                 sql += c.q("JwA=") + SqlSafe(shText4) + c.q("JwAsACAAJwA=") + SqlSafe(shText5) + c.q("JwAsACAA");
                 sql += c.q("JwA=") + ttText1 + c.q("JwAsAA==");
-                sql += SqlSafe(formValue) + c.q("LAAnAA==") + SqlSafe(userId) + c.q("JwAsAA==");
+                sql += c.q("PwA=") + c.q("LAAnAA==") + SqlSafe(userId) + c.q("JwAsAA==");
                 sql += c.q("JwA=") + goodsTotal + c.q("") + orderTotal + c.q("JwAsAA==");
                 sql += c.q("JwA=") + remark + c.q("JwAsAA==") + stateA + c.q("LAA=");
                 sql += stateB + c.q("LAAnAA==") + orderTime + c.q("JwAsAA==");
                 sql += stateC + c.q("KQA=");
                 try
                 {
-                    GJ_DB.Sqlc(sql);
+                    GJ_DB.Sqlc(sql, formValue);
                     message += c.q("DQAKABBin1LQY6ROootVUw==");
                     message += c.q("") + dateTimeString + c.q("IgAgAHMAdAB5AGwAZQA9ACIAZABpAHMAcABsAGEAeQA6AGIAbABvAGMAawA7AGIAbwByAGQAZQByADoAMQBwAHgAIABkAGEAcwBoAGUAZAAgACMAMAAwADAAMAAwADAAOwBiAGEAYwBrAGcAcgBvAHUAbgBkADoAIwBBADYAMgBFADIARQA7ACAAYwBvAGwAbwByADoAIwBmAGYAZgBmAGYAZgA7ACAAdwBpAGQAdABoADoAOAAwAHAAeAA7ACAAdABlAHgAdAAtAGQAZQBjAG8AcgBhAHQAaQBvAG4AOgBuAG8AbgBlADsAIABtAGEAcgBnAGkAbgAtAGwAZQBmAHQAOgBhAHUAdABvADsAIABtAGEAcgBnAGkAbgAtAHIAaQBnAGgAdAA6AGEAdQB0AG8AOwAiAD4APABzAHAAYQBuACAAcwB0AHkAbABlAD0AIgBtAGEAcgBnAGkAbgA6ADUAcAB4ADsAIgA+ALBzKFcvZdhOPAAvAHMAcABhAG4APgA8AC8AYQA+ADwALwBkAGkAdgA+AA==");
                     message += c.q("PABkAGkAdgAgACAAcwB0AHkAbABlAD0AIgBkAGkAcwBwAGwAYQB5ADoAYgBsAG8AYwBrADsAYwBvAGwAbwByADoAQgBsAHUAZQA7AG0AYQByAGcAaQBuADoAMgAwAHAAeAA7ACIAPgA8AGEAIABoAHIAZQBmAD0AIgBtAG8AcgBkAGUAcgAuAGEAcwBwAHgAIgAgAHMAdAB5AGwAZQA9ACIAZABpAHMAcABsAGEAeQA6AGIAbABvAGMAawA7AGIAbwByAGQAZQByADoAMQBwAHgAIABkAGEAcwBoAGUAZAAgACMAMAAwADAAMAAwADAAOwBiAGEAYwBrAGcAcgBvAHUAbgBkADoAIwBBADYAMgBFADIARQA7ACAAYwBvAGwAbwByADoAIwBmAGYAZgBmAGYAZgA7ACAAdwBpAGQAdABoADoAMQA4ADAAcAB4ADsAIAB0AGUAeAB0AC0AZABlAGMAbwByAGEAdABpAG8AbgA6AG4AbwBuAGUAOwAgAG0AYQByAGcAaQBuAC0AbABlAGYAdAA6AGEAdQB0AG8AOwAgAG0AYQByAGcAaQBuAC0AcgBpAGcAaAB0ADoAYQB1AHQAbwA7ACIAPgA8AHMAcABhAG4AIABzAHQAeQBsAGUAPQAiAG0AYQByAGcAaQBuADoANQBwAHgAOwAiAD4A5WcLd/Jd0GOkTqKLVVMM/w16DlQvZdhOPAAvAHMAcABhAG4APgA8AC8AYQA+ADwALwBkAGkAdgA+AA==");
@@ -327,6 +329,7 @@ namespace BELROTIA
                 catch
                 {
                     message += c.q("");
+                    return;
                 }
 
                 /////附加功能模块，邮箱推送

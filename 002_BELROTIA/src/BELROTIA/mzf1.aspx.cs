@@ -42,6 +42,7 @@ namespace BELROTIA
         string nsid = "";
         string jt = "";
         string sf1 = "";
+        static readonly object balanceLock = new object();
         protected void Page_Load(object sender, EventArgs e)
         {
             dh1 = c.q("") + MELTEBEX.GJ_Jh.getsz(c.q("MQAwAA=="), c.q("MAA="));
@@ -83,7 +84,7 @@ namespace BELROTIA
                     RequestDirectPay();
                 }
                 if (sf1 == c.q("NgA=")) {
-                    PayFromBalance();
+                    lock (balanceLock) { PayFromBalance(); }
                 }
                 if (sf1 == c.q("NQA=")) {
                     UpdateOrderStatus();
@@ -199,7 +200,7 @@ namespace BELROTIA
             double t3 = 0;
             t2 = System.Convert.ToDouble(t1);
             t3 = System.Convert.ToDouble(nsid);
-            if (t2 >= t3)
+            if (t3 > 0 && t2 >= t3)
             {
                 string d5 = c.q("MAA="); t2 = t2 - t3;
 
@@ -227,6 +228,7 @@ namespace BELROTIA
                     }
                     catch
                     {
+                        MELTEBEX.GJ_DB.Sqlc(c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBVAHMAZQByACAAcwBlAHQAIAA=") + c.q("") + t1 + c.q("JwA=") + c.q("") + lx + c.q("JwA="));
                         Labeljs.Text = c.q("");
                     }
                 }
@@ -247,6 +249,7 @@ namespace BELROTIA
             string t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
             t4 += c.q("WwBmAHYAMQAwAF0APQAnAA==") + sf1 + c.q("JwA=");
             t4 = t4 + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(jt) + c.q("JwA=");
+            t4 = t4 + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + lx + c.q("JwA=");
             try
             {
                 MELTEBEX.GJ_DB.Sqlc(t4);

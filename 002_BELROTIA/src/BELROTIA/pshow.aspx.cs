@@ -62,7 +62,7 @@ namespace BELROTIA
             if (Request.QueryString.Get(Bl.L("")) != null)//取第几页
             {
                 string te = Request.QueryString.Get(Bl.L("")).ToString();
-                if (!int.TryParse(te, out pagesN))
+                if (!int.TryParse(te, out pagesN) || pagesN < 1)
                 {
                     pagesN = 1;//正常页数
                 }
@@ -515,7 +515,7 @@ namespace BELROTIA
             try
             {
                 GJ_DB.Sqlc(aw);
-                Labeljs.Text = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnABBin1LQY6ROuXDEiwH/JwApADsAdwBpAG4AZABvAHcALgBsAG8AYwBhAHQAaQBvAG4APQAnAHAAcwBoAG8AdwAuAGEAcwBwAHgAPwBsAGIAPQA=") + wheres1b + Bl.L("") + model + Bl.L("JgAjAHoAbAAnADsAPAAvAHMAYwByAGkAcAB0AD4A");//提交成功!
+                Labeljs.Text = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnABBin1LQY6ROuXDEiwH/JwApADsAdwBpAG4AZABvAHcALgBsAG8AYwBhAHQAaQBvAG4APQAnAHAAcwBoAG8AdwAuAGEAcwBwAHgAPwBsAGIAPQA=") + HttpUtility.JavaScriptStringEncode(wheres1b) + Bl.L("") + HttpUtility.JavaScriptStringEncode(model) + Bl.L("JgAjAHoAbAAnADsAPAAvAHMAYwByAGkAcAB0AD4A");//提交成功!
             }
             catch
             {
