@@ -1,10 +1,10 @@
 #!/bin/bash
-# Builds, creates the SQLite file from its schema when it is missing, and serves 002_BELROTIA/src
+# Builds, creates the SQLite file from its schema when it is missing, and serves BELROTIA
 # on 127.0.0.1:$PORT (default 8080) through fastcgi-mono-server4 behind nginx, until stopped.
 set -e
 cd "$(dirname "$0")"
 ./build.sh
-site=$PWD/002_BELROTIA/src
+site=$PWD/BELROTIA
 port=${PORT:-8080}
 [ -f $site/App_Data/belrotia.db ] || sqlite3 $site/App_Data/belrotia.db < $site/App_Data/schema.sql
 run=$(mktemp -d)

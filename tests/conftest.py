@@ -9,7 +9,7 @@ import pytest
 import requests
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
-DB = os.path.join(ROOT, "002_BELROTIA", "src", "App_Data", "belrotia.db")
+DB = os.path.join(ROOT, "BELROTIA", "App_Data", "belrotia.db")
 LEVEL = "OQA5AA=="  # the level that the admin pages compare with, as they write it
 
 
@@ -64,7 +64,7 @@ def visitor(site):
 def rules(site, tmp_path_factory):
     """Calls MELTEBEX's static methods through tests/Rules.cs: rules([("GJ_Yz.IsNumeric", "12"), ...])."""
     exe = str(tmp_path_factory.mktemp("rules") / "rules.exe")
-    bin_ = os.path.join(ROOT, "002_BELROTIA", "src", "bin")
+    bin_ = os.path.join(ROOT, "BELROTIA", "bin")
     subprocess.run(["mcs", "-nologo", "-out:" + exe, "-r:" + os.path.join(bin_, "MELTEBEX.dll"),
                     os.path.join(ROOT, "tests", "Rules.cs")], check=True)
 
