@@ -10,17 +10,15 @@ using MELTEBEX;
 
 public partial class admin2_xt3 : System.Web.UI.Page
 {
-    private string ex = c.q("MAA=");
+    private string userInfo = c.q("MAA=");
     protected void Page_Load(object sender, EventArgs e)
     {
         try
         {
-            ex = GJ_Helper.getgj();
-            string d_1 = ex.Split('|')[0].ToString();
-            string d_2 = ex.Split('|')[1].ToString();
-            string d_3 = ex.Split('|')[2].ToString();
+            userInfo = GJ_Helper.getgj();
+            string userLevel = userInfo.Split('|')[2];
 
-            if (d_3 != c.q("OQA5AA=="))
+            if (userLevel != c.q("OQA5AA=="))
             {
                 Response.Write(c.q(""));
                 return;
@@ -28,15 +26,14 @@ public partial class admin2_xt3 : System.Web.UI.Page
         }
         catch
         {
-            string dl_lanmu = GJ_Helper.dll(c.q("MwA="));
-            Response.Write(dl_lanmu);
+            Response.Write(GJ_Helper.dll(c.q("MwA=")));
             return;
         }
-        yd();
+        LoadSettings();
        
     }
 
-    void yd()
+    void LoadSettings()
     {
         string slb_xml = System.Web.HttpContext.Current.Server.MapPath(c.q(""));
         sz1.Text = GJ_Helper.sd(GJ_Jh.xmlr(slb_xml, c.q(""), c.q("")));

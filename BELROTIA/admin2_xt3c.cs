@@ -28,19 +28,18 @@ public class admin2_xt3c : System.Web.UI.Page, System.Web.SessionState.IRequires
 		get { return this.Context.ApplicationInstance; }
 	}
 	
-	string ez = Encoding.Unicode.GetString(Convert.FromBase64String("MAA=")); string fa=""; string inHTZ8kBD=""; string C70MFmGau=""; string hUlLl4HNw; string Ae0iMh1Sq=""; string rpDaZqMSE=""; string Sedk2GmOV; string ICXO7mjWV; string C67fi08Xq; string Ns5YyQODf; string fb; string BvAUOdroW; string bNZ3YarEn; string EIYcY1BqJ; string P1v4wFj56; string FWWuYEB8C; string e8eQTAtTF; string ll06poJjM; string nwfwG1mKC; string fc; string Exi5PtMNk; string fd; string BletVldaf; string cXJCy4cao; string d1SWE2uq9; string WmCmEGqVT; string s4pdGhXyb; string mBCGhlLga; string fe; string ff; string ww9KQJhMd; string ZxpICqIw0; string mvuyiwLNM; string RsgHo75UV; string llkSxUVMR; string Uvuja4WIT; string kWYxdjsJM; string BEiAuXOdw; string lD7hm4WEN; string KIVFNwRs4; string tnNEk49HE; string vdEgNNg3D; string lI1rkqpQR; string fg; string K9en8WIFH; string cPlXILoiU;
+	string action = Encoding.Unicode.GetString(Convert.FromBase64String("MAA=")); string message=""; string deletedIds=""; string userLevel=""; string userId; string ids=""; string command=""; string sz1; string sz2; string sz3; string sz4; string sz5; string sz6; string sz7; string sz8; string sz9; string sz10; string lk1; string lk2; string lk3; string lk4; string lk5; string lk6; string lk7; string lk8; string lk9; string lk10; string group3Value1; string group3Value2; string group3Value3; string group3Value4; string group3Value5; string group3Value6; string group3Value7; string group3Value8; string group3Value9; string group3Value10; string group4Value1; string group4Value2; string group4Value3; string group4Value4; string group4Value5; string group4Value6; string group4Value7; string group4Value8; string group4Value9; string group4Value10;
 	
 	protected void Page_Load(object sender, EventArgs e)
     {   
         try
         {
-            C70MFmGau = MELTEBEX.GJ_Helper.getgj();
-            string ip2  = C70MFmGau.Split('|')[0].ToString();
-            string type =  C70MFmGau.Split('|')[1].ToString();
-            string ok =  C70MFmGau.Split('|')[2].ToString();
-            hUlLl4HNw = ip2;
-            C70MFmGau = ok;
-            if (ok != Encoding.Unicode.GetString(Convert.FromBase64String("OQA5AA==")))
+            userLevel = MELTEBEX.GJ_Helper.getgj();
+            string id  = userLevel.Split('|')[0];
+            string level =  userLevel.Split('|')[2];
+            userId = id;
+            userLevel = level;
+            if (level != Encoding.Unicode.GetString(Convert.FromBase64String("OQA5AA==")))
             {
                 Response.Write(Encoding.Unicode.GetString(Convert.FromBase64String("")));
                 return;
@@ -48,147 +47,146 @@ public class admin2_xt3c : System.Web.UI.Page, System.Web.SessionState.IRequires
         }
         catch 
         {
-            string cs = MELTEBEX.GJ_Helper.dll(Encoding.Unicode.GetString(Convert.FromBase64String("MwA=")));
-            Response.Write(cs);
+            Response.Write(MELTEBEX.GJ_Helper.dll(Encoding.Unicode.GetString(Convert.FromBase64String("MwA="))));
             return;
         }
         
         try
         {
-            rpDaZqMSE = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            Ae0iMh1Sq = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
+            command = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            ids = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
             
-            if(rpDaZqMSE  == Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")))
+            if(command  == Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")))
             {
-                ez = Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA"));
+                action = Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA"));
             }
-            if(rpDaZqMSE  == Encoding.Unicode.GetString(Convert.FromBase64String("NAA=")))
+            if(command  == Encoding.Unicode.GetString(Convert.FromBase64String("NAA=")))
             {
-                ez = Encoding.Unicode.GetString(Convert.FromBase64String("NAA="));
+                action = Encoding.Unicode.GetString(Convert.FromBase64String("NAA="));
             }
-            if(rpDaZqMSE  == Encoding.Unicode.GetString(Convert.FromBase64String("NQA=")))
+            if(command  == Encoding.Unicode.GetString(Convert.FromBase64String("NQA=")))
             {
-                ez = Encoding.Unicode.GetString(Convert.FromBase64String("NQA="));
+                action = Encoding.Unicode.GetString(Convert.FromBase64String("NQA="));
             }
         }
         catch
         {
-            ez = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
-            fa += Encoding.Unicode.GetString(Convert.FromBase64String("DQAKAB1Sy1kWUzFZJY0CMA=="));
+            action = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
+            message += Encoding.Unicode.GetString(Convert.FromBase64String("DQAKAB1Sy1kWUzFZJY0CMA=="));
         }
         
-        if(ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")) || ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("MgA=")) || ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("MwA=")) || ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("NgA=")) || ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("NwA=")))
+        if(action ==  Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")) || action ==  Encoding.Unicode.GetString(Convert.FromBase64String("MgA=")) || action ==  Encoding.Unicode.GetString(Convert.FromBase64String("MwA=")) || action ==  Encoding.Unicode.GetString(Convert.FromBase64String("NgA=")) || action ==  Encoding.Unicode.GetString(Convert.FromBase64String("NwA=")))
         {
-            if( Ae0iMh1Sq == "")
+            if( ids == "")
             {
-                ez = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
-                fa += Encoding.Unicode.GetString(Convert.FromBase64String("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA="));
+                action = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
+                message += Encoding.Unicode.GetString(Convert.FromBase64String("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA="));
             }
         }
         
-        if(rpDaZqMSE == "")
+        if(command == "")
         {
-            ez = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
-            fa += Encoding.Unicode.GetString(Convert.FromBase64String(""));
+            action = Encoding.Unicode.GetString(Convert.FromBase64String("MAA="));
+            message += Encoding.Unicode.GetString(Convert.FromBase64String(""));
         }
         
         //---修改组合开发-------------
-        if (ez ==  Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")))
+        if (action ==  Encoding.Unicode.GetString(Convert.FromBase64String("MQAwADEA")))
         {
-            Sedk2GmOV = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADEA"))].ToString().Trim());
-            ICXO7mjWV = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADIA"))].ToString().Trim());
-            C67fi08Xq = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADMA"))].ToString().Trim());
-            Ns5YyQODf = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADQA"))].ToString().Trim());
-            fb = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADUA"))].ToString().Trim());
-            BvAUOdroW = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADYA"))].ToString().Trim());
-            bNZ3YarEn = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim());
-            EIYcY1BqJ = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim());
-            P1v4wFj56 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim());
-            FWWuYEB8C = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADEAMAA="))].ToString().Trim());
-            e8eQTAtTF = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADEA"))].ToString().Trim();
-            ll06poJjM = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADIA"))].ToString().Trim();
-            nwfwG1mKC = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADMA"))].ToString().Trim();
-            fc = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADQA"))].ToString().Trim();
-            Exi5PtMNk = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADUA"))].ToString().Trim();
-            fd = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADYA"))].ToString().Trim();
-            BletVldaf = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            cXJCy4cao = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            d1SWE2uq9 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            WmCmEGqVT = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADEAMAA="))].ToString().Trim();
-            s4pdGhXyb = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            mBCGhlLga = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            fe = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            ff = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            ww9KQJhMd = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            ZxpICqIw0 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            mvuyiwLNM = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            RsgHo75UV = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            llkSxUVMR = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            Uvuja4WIT = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            kWYxdjsJM = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADEA"))].ToString().Trim();
-            BEiAuXOdw = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADIA"))].ToString().Trim();
-            lD7hm4WEN = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADMA"))].ToString().Trim();
-            KIVFNwRs4 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADQA"))].ToString().Trim();
-            tnNEk49HE = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADUA"))].ToString().Trim();
-            vdEgNNg3D = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADYA"))].ToString().Trim();
-            lI1rkqpQR = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            fg = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            K9en8WIFH = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString().Trim();
-            cPlXILoiU = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADEAMAA="))].ToString().Trim();
+            sz1 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADEA"))].Trim());
+            sz2 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADIA"))].Trim());
+            sz3 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADMA"))].Trim());
+            sz4 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADQA"))].Trim());
+            sz5 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADUA"))].Trim());
+            sz6 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADYA"))].Trim());
+            sz7 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim());
+            sz8 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim());
+            sz9 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim());
+            sz10 = MELTEBEX.GJ_Helper.se(Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("cwB6ADEAMAA="))].Trim());
+            lk1 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADEA"))].Trim();
+            lk2 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADIA"))].Trim();
+            lk3 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADMA"))].Trim();
+            lk4 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADQA"))].Trim();
+            lk5 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADUA"))].Trim();
+            lk6 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADYA"))].Trim();
+            lk7 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            lk8 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            lk9 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            lk10 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("bABrADEAMAA="))].Trim();
+            group3Value1 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value2 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value3 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value4 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value5 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value6 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value7 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value8 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value9 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group3Value10 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group4Value1 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADEA"))].Trim();
+            group4Value2 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADIA"))].Trim();
+            group4Value3 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADMA"))].Trim();
+            group4Value4 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADQA"))].Trim();
+            group4Value5 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADUA"))].Trim();
+            group4Value6 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADYA"))].Trim();
+            group4Value7 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group4Value8 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group4Value9 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String(""))].Trim();
+            group4Value10 = Request.Form[Encoding.Unicode.GetString(Convert.FromBase64String("dABwADEAMAA="))].Trim();
             
-            string d9456DD = Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String("")));
+            string xmlPath = Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String("")));
 
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), Sedk2GmOV);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), ICXO7mjWV);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), C67fi08Xq);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), Ns5YyQODf);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), fb);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), BvAUOdroW);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), bNZ3YarEn);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), EIYcY1BqJ);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), P1v4wFj56);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), FWWuYEB8C);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), e8eQTAtTF);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), ll06poJjM);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), nwfwG1mKC);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), fc);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), Exi5PtMNk);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), fd);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), BletVldaf);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), cXJCy4cao);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), d1SWE2uq9);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), WmCmEGqVT);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), s4pdGhXyb);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), mBCGhlLga);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), fe);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), ff);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), ww9KQJhMd);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), ZxpICqIw0);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), mvuyiwLNM);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), RsgHo75UV);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), llkSxUVMR);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), Uvuja4WIT);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), kWYxdjsJM);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), BEiAuXOdw);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), lD7hm4WEN);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), KIVFNwRs4);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), tnNEk49HE);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), vdEgNNg3D);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), lI1rkqpQR);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), fg);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), K9en8WIFH);
-            MELTEBEX.GJ_Jh.xmlu(d9456DD, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), cPlXILoiU);
-            fa += Encoding.Unicode.GetString(Convert.FromBase64String(""));
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz1);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz2);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz3);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz4);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz5);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz6);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz7);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz8);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz9);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), sz10);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk1);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk2);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk3);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk4);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk5);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk6);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk7);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk8);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk9);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("bABpAG4AawA=")), lk10);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value1);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value2);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value3);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value4);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value5);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value6);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value7);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value8);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value9);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group3Value10);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value1);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value2);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value3);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value4);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value5);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value6);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value7);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value8);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value9);
+            MELTEBEX.GJ_Jh.xmlu(xmlPath, Encoding.Unicode.GetString(Convert.FromBase64String("")), Encoding.Unicode.GetString(Convert.FromBase64String("")), group4Value10);
+            message += Encoding.Unicode.GetString(Convert.FromBase64String(""));
         }
         
         
-        inHTZ8kBD = inHTZ8kBD.Replace(Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")), Encoding.Unicode.GetString(Convert.FromBase64String("IAA=")));
-        inHTZ8kBD = inHTZ8kBD.Trim();
-        inHTZ8kBD = inHTZ8kBD.Replace(Encoding.Unicode.GetString(Convert.FromBase64String("IAA=")), Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")));
+        deletedIds = deletedIds.Replace(Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")), Encoding.Unicode.GetString(Convert.FromBase64String("IAA=")));
+        deletedIds = deletedIds.Trim();
+        deletedIds = deletedIds.Replace(Encoding.Unicode.GetString(Convert.FromBase64String("IAA=")), Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")));
         
-        fa = fa + Encoding.Unicode.GetString(Convert.FromBase64String("PQA9AA==")) + inHTZ8kBD + Encoding.Unicode.GetString(Convert.FromBase64String("PQA9AA==")) + ez;
+        message = message + Encoding.Unicode.GetString(Convert.FromBase64String("PQA9AA==")) + deletedIds + Encoding.Unicode.GetString(Convert.FromBase64String("PQA9AA==")) + action;
 
         //---输出网页ajax数据-------------
-        Response.Write(fa);
+        Response.Write(message);
     }
 }

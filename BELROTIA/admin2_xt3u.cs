@@ -16,11 +16,11 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
     protected System.Web.UI.WebControls.Label Label1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 
-    string fi = Encoding.Unicode.GetString(Convert.FromBase64String(""));
-    string fj="";
-    string inHTZ8kBD="";
-    string C70MFmGau="";
-    string hUlLl4HNw;
+    string allowedExtensions = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+    string userLevel="";
+    string userId="";
+    string fileNumber="";
+    string fileNamePrefix;
 
     protected System.Web.Profile.DefaultProfile Profile
 	{
@@ -36,13 +36,12 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
     {   
         try
         {
-            fj = MELTEBEX.GJ_Helper.getgj();
-            string ip2  = fj.Split('|')[0].ToString();
-            string type =  fj.Split('|')[1].ToString();
-            string ok =  fj.Split('|')[2].ToString();
-            inHTZ8kBD = ip2;
-            fj = ok;
-            if (ok != Encoding.Unicode.GetString(Convert.FromBase64String("OQA5AA==")))
+            userLevel = MELTEBEX.GJ_Helper.getgj();
+            string id  = userLevel.Split('|')[0];
+            string level =  userLevel.Split('|')[2];
+            userId = id;
+            userLevel = level;
+            if (level != Encoding.Unicode.GetString(Convert.FromBase64String("OQA5AA==")))
             {
                 Response.Write(Encoding.Unicode.GetString(Convert.FromBase64String("")));
                 return;
@@ -50,8 +49,7 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
         }
         catch 
         {
-            string cs = MELTEBEX.GJ_Helper.dll(Encoding.Unicode.GetString(Convert.FromBase64String("MwA=")));
-            Response.Write(cs);
+            Response.Write(MELTEBEX.GJ_Helper.dll(Encoding.Unicode.GetString(Convert.FromBase64String("MwA="))));
             return;
         }
         
@@ -59,10 +57,10 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
         {
             if (MELTEBEX.GJ_Helper.IsNumeric(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))]))
             {
-                C70MFmGau = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
+                fileNumber = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
             }
              
-            hUlLl4HNw = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
+            fileNamePrefix = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[Encoding.Unicode.GetString(Convert.FromBase64String(""))].ToString());
         }
         else
         {
@@ -74,14 +72,14 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
     {
         if (FileUpload1.HasFile)
         {
-            string f = Path.GetExtension(FileUpload1.FileName);
-            if (f.Length < 1)
+            string extension = Path.GetExtension(FileUpload1.FileName);
+            if (extension.Length < 1)
             {
                 return;
             }
-            f = f.ToLower();
+            extension = extension.ToLower();
             int FileSize = FileUpload1.PostedFile.ContentLength;
-            if (fi.IndexOf(Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")) + f + Encoding.Unicode.GetString(Convert.FromBase64String("fAA="))) == -1)
+            if (allowedExtensions.IndexOf(Encoding.Unicode.GetString(Convert.FromBase64String("fAA=")) + extension + Encoding.Unicode.GetString(Convert.FromBase64String("fAA="))) == -1)
             {
                 return;
             }
@@ -94,32 +92,32 @@ public class admin2_xt3u : System.Web.UI.Page, System.Web.SessionState.IRequires
             {
                 //判断目录是否存在，不存在则创建
                 Directory.CreateDirectory(Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))));
-                string xm = hUlLl4HNw + C70MFmGau;
-                string savepath = Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))) + xm + f;
+                string baseName = fileNamePrefix + fileNumber;
+                string savepath = Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))) + baseName + extension;
                 if (!IsInsideFolder(Server.MapPath(Encoding.Unicode.GetString(Convert.FromBase64String(""))), savepath))
                 {
                     return;
                 }
                 FileUpload1.SaveAs(savepath);
                 
-                string cs = Encoding.Unicode.GetString(Convert.FromBase64String(""));
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAB4AHMA"));
-                cs = cs + C70MFmGau;
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("JwApAC4AaQBuAG4AZQByAEgAVABNAEwAPQAnADwAYQAgAGgAcgBlAGYAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
-                cs = cs + xm;
-                cs = cs + f;
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAHQAYQByAGcAZQB0AD0AYgBsAGEAbgBrACAAPgA8AGkAbQBnACAAcwByAGMAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
-                cs = cs + xm;
-                cs = cs + f;
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAGIAbwByAGQAZQByAD0AMAAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADIAOQBwAHgAIgA+ADwALwBhAD4AJwA7AA=="));
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAA="));
-                cs = cs + C70MFmGau;
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String(""));
-                cs = cs + xm;
-                cs = cs + f;
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("JwA7AA=="));
-                cs = cs + Encoding.Unicode.GetString(Convert.FromBase64String("PAAvAHMAYwByAGkAcAB0AD4A"));
-                Label1.Text = cs;
+                string labelText = Encoding.Unicode.GetString(Convert.FromBase64String(""));
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAB4AHMA"));
+                labelText = labelText + fileNumber;
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("JwApAC4AaQBuAG4AZQByAEgAVABNAEwAPQAnADwAYQAgAGgAcgBlAGYAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
+                labelText = labelText + baseName;
+                labelText = labelText + extension;
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAHQAYQByAGcAZQB0AD0AYgBsAGEAbgBrACAAPgA8AGkAbQBnACAAcwByAGMAPQAiAC4ALgAvAHUAcABsAG8AYQBkAC8AYQBkAC8A"));
+                labelText = labelText + baseName;
+                labelText = labelText + extension;
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("IgAgAGIAbwByAGQAZQByAD0AMAAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADIAOQBwAHgAIgA+ADwALwBhAD4AJwA7AA=="));
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("cABhAHIAZQBuAHQALgBkAG8AYwB1AG0AZQBuAHQALgBnAGUAdABFAGwAZQBtAGUAbgB0AEIAeQBJAGQAKAAnAHQAcAA="));
+                labelText = labelText + fileNumber;
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String(""));
+                labelText = labelText + baseName;
+                labelText = labelText + extension;
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("JwA7AA=="));
+                labelText = labelText + Encoding.Unicode.GetString(Convert.FromBase64String("PAAvAHMAYwByAGkAcAB0AD4A"));
+                Label1.Text = labelText;
             }
 
         }
