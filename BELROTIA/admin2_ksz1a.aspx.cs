@@ -36,8 +36,8 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
     protected Label Label1;
     protected HtmlForm form1;
 
-    string js = Change.q("");
-    string ss1 = Change.q("");
+    string userLevel = Change.q("");
+    string userId = Change.q("");
     protected void Page_Load(object sender, EventArgs e)
     {
         Response.Buffer = true;
@@ -48,29 +48,25 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
  		 //使用授权Start
         try
         {
-            js = GJ_Helper.getgj();
-            string token = js;
+            userLevel = GJ_Helper.getgj();
 
-            string[] val = token.Split('|');//这个是要分割的字符串    
+            string[] parts = userLevel.Split('|');//这个是要分割的字符串    
 
-            string sk = val[0].ToString();
-            string fh = val[1].ToString();
-            string px = val[2].ToString();//判断授权是否为真
-            ss1 = sk;
-            js = px;
+            string level = parts[2];//判断授权是否为真
+            userId = parts[0];
+            userLevel = level;
 
-            if (px != Change.q("OQA5AA=="))
+            if (level != Change.q("OQA5AA=="))
             {
                 Response.Write(Change.q(""));
                 return;
             }
 
         }
-        catch (Exception dll)
+        catch (Exception)
         {
 
-            string xxx = GJ_Helper.dll(Change.q("MwA="));
-            Response.Write(xxx);
+            Response.Write(GJ_Helper.dll(Change.q("MwA=")));
             return;
         }
         //使用授权End
@@ -84,12 +80,12 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
         }
         if (Request.QueryString[Change.q("")] != null)
         {
-            string valStr = GJ_Helper.FunStr(Request.QueryString[Change.q("")].ToString());
+            string productId = GJ_Helper.FunStr(Request.QueryString[Change.q("")].ToString());
 
 
             if (!this.Page.IsPostBack)
             {
-              loadProduct(valStr);
+              loadProduct(productId);
             }
 
 
@@ -106,10 +102,10 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
         }
 
     }
-    private void loadProduct(string a)
+    private void loadProduct(string productId)
     {
         long id;
-        if (!long.TryParse(a, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
+        if (!long.TryParse(productId, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
         {
             Label1.Text = Change.q("");
             return;
@@ -118,8 +114,7 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
         sql = sql + Change.q("IAB3AGgAZQByAGUAIABmAHAAaQBkAD0A") + id.ToString(CultureInfo.InvariantCulture) + "";
 
         DataTable dt = GJ_DB.dt(sql);
-        int pages = dt.Rows.Count;
-        if (pages > 0)
+        if (dt.Rows.Count > 0)
         {
             TextBox1.Text = dt.Rows[0][Change.q("ZgBwAGIAaAA=")].ToString();
             TextBox2.Text = dt.Rows[0][Change.q("")].ToString();
@@ -142,30 +137,30 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
             string tgc = dt.Rows[0][Change.q("")].ToString();
             string cjf = dt.Rows[0][Change.q("ZgBwAHIAeAA=")].ToString();
             string xsb = dt.Rows[0][Change.q("")].ToString();
-            string zd2 = "";
-            zd2 = zd2 + Change.q("") + sjz + Change.q("JwA7AA==");
-            zd2 = zd2 + Change.q("") + tgc + Change.q("JwA7AA==");
-            zd2 = zd2 + Change.q("") + cjf + Change.q("JwA7AA==");
-            zd2 = zd2 + Change.q("") + xsb + Change.q("JwA7AA==");
+            string script = "";
+            script = script + Change.q("") + sjz + Change.q("JwA7AA==");
+            script = script + Change.q("") + tgc + Change.q("JwA7AA==");
+            script = script + Change.q("") + cjf + Change.q("JwA7AA==");
+            script = script + Change.q("") + xsb + Change.q("JwA7AA==");
 
             if (sjz == Change.q("MQA="))
             {
-                zd2 = zd2 + Change.q("");
+                script = script + Change.q("");
             }
             if (tgc == Change.q("MQA="))
             {
-                zd2 = zd2 + Change.q("");
+                script = script + Change.q("");
             }
             if (cjf == Change.q("MQA="))
             {
-                zd2 = zd2 + Change.q("");
+                script = script + Change.q("");
             }
             if (xsb == Change.q("MQA="))
             {
-                zd2 = zd2 + Change.q("");
+                script = script + Change.q("");
             }
 
-            zd2 = zd2 + Change.q("") + dt.Rows[0][Change.q("")].ToString() + Change.q("JwA7AA==");
+            script = script + Change.q("") + dt.Rows[0][Change.q("")].ToString() + Change.q("JwA7AA==");
 
 
 
@@ -173,7 +168,7 @@ public class admin2_sp1a : System.Web.UI.Page, System.Web.SessionState.IRequires
             DropDownList5.Text = dt.Rows[0][Change.q("ZgBwAGMAeAA=")].ToString();
             DropDownList3.Text = dt.Rows[0][Change.q("")].ToString();
 
-            Label1.Text = Change.q("") + zd2 + Change.q("PAAvAHMAYwByAGkAcAB0AD4A");
+            Label1.Text = Change.q("") + script + Change.q("PAAvAHMAYwByAGkAcAB0AD4A");
         }
         else
         {

@@ -19,14 +19,14 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
     protected HtmlGenericControl PageInfo;
     protected HtmlForm form1;
 
-    int pages;
+    int rowCount;
     int pageSize = 20;
     int curindex = 1;
-    string ss1 = Change.q("MQA=");
-    string ss2 = Change.q("");
-    string ss3 = Change.q("");
-    string ss4 = Change.q("awA=");
-    string js = Change.q("MAA=");
+    string searchFlag = Change.q("MQA=");
+    string pagerQuery = Change.q("");
+    string keyword = Change.q("");
+    string categoryCode = Change.q("awA=");
+    string userLevel = Change.q("MAA=");
  
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -34,28 +34,24 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
 
         try
         {
-                        js = GJ_Helper.getgj();
-            string token = js;
+                        userLevel = GJ_Helper.getgj();
             
-            string[] val = token.Split('|');//这个是要分割的字符串    
+            string[] parts = userLevel.Split('|');//这个是要分割的字符串    
 
-            string sk = val[0].ToString();
-            string fh = val[1].ToString();
-            string px = val[2].ToString();//判断授权是否为真
-            js = px;
+            string level = parts[2];//判断授权是否为真
+            userLevel = level;
 
-            if (px != Change.q("OQA5AA=="))
+            if (level != Change.q("OQA5AA=="))
             {
                 Response.Write(Change.q(""));
                 return;
             }
 
         }
-        catch (Exception dll)
+        catch (Exception)
         {
 
-            string xxx = GJ_Helper.dll(Change.q("MwA="));
-            Response.Write(xxx);
+            Response.Write(GJ_Helper.dll(Change.q("MwA=")));
             return;
         }
 
@@ -70,67 +66,67 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         }
         if (Request.QueryString[Change.q("")] != null)
         {
-            ss2 = Request.QueryString.ToString().Replace(Change.q(""), "");
+            pagerQuery = Request.QueryString.ToString().Replace(Change.q(""), "");
 
-            ss2 = Convert.ToString(Server.UrlDecode(ss2));
+            pagerQuery = Server.UrlDecode(pagerQuery);
 
             int iStart = 0;
             int iLength = 0;
             int iIndex1 = 0;
             int iIndex2 = 0;
 
-            if (ss2.IndexOf(Change.q("")) > 0)
+            if (pagerQuery.IndexOf(Change.q("")) > 0)
             {
                 iStart = 0;
-                iIndex1 = ss2.IndexOf(Change.q(""));
+                iIndex1 = pagerQuery.IndexOf(Change.q(""));
                 iLength = iStart;
                 iIndex2 = iIndex1 - iStart;
-                ss3 = ss2.Substring(iLength, iIndex2);
+                keyword = pagerQuery.Substring(iLength, iIndex2);
             }
             else
             {
-                ss3 = ss2;
+                keyword = pagerQuery;
             }
-            ss2 = Change.q("") + Server.UrlEncode(ss2);
+            pagerQuery = Change.q("") + Server.UrlEncode(pagerQuery);
 
-            ss1 = Change.q("MAA=");
+            searchFlag = Change.q("MAA=");
 
-            if (TextBox1.Text.ToString().Length > 0)
+            if (TextBox1.Text.Length > 0)
             {
-                ss2 = Change.q("") + Server.UrlEncode(TextBox1.Text.ToString());
-                ss1 = Change.q("MQA=");
-                ss3 = TextBox1.Text;
+                pagerQuery = Change.q("") + Server.UrlEncode(TextBox1.Text);
+                searchFlag = Change.q("MQA=");
+                keyword = TextBox1.Text;
             }
-            ss3 = GJ_Helper.FunStr(ss3);
-            TextBox1.Text = ss3;
+            keyword = GJ_Helper.FunStr(keyword);
+            TextBox1.Text = keyword;
         }
         if (Request.QueryString[Change.q("bABiAA==")] != null)
         {
-            ss2 = Request.QueryString.ToString().Replace(Change.q("bABiAD0A"), "");
+            pagerQuery = Request.QueryString.ToString().Replace(Change.q("bABiAD0A"), "");
 
-            ss2 = Convert.ToString(Server.UrlDecode(ss2));
+            pagerQuery = Server.UrlDecode(pagerQuery);
 
             int iStart = 0;
             int iLength = 0;
             int iIndex1 = 0;
             int iIndex2 = 0;
 
-            if (ss2.IndexOf(Change.q("")) > 0)
+            if (pagerQuery.IndexOf(Change.q("")) > 0)
             {
                 iStart = 0;
-                iIndex1 = ss2.IndexOf(Change.q(""));
+                iIndex1 = pagerQuery.IndexOf(Change.q(""));
                 iLength = iStart;
                 iIndex2 = iIndex1 - iStart;
-                ss4 = ss2.Substring(iLength, iIndex2);
+                categoryCode = pagerQuery.Substring(iLength, iIndex2);
             }
             else
             {
-                ss4 = ss2;
+                categoryCode = pagerQuery;
             }
-            ss2 = Change.q("bABiAD0A") + Server.UrlEncode(ss2);
+            pagerQuery = Change.q("bABiAD0A") + Server.UrlEncode(pagerQuery);
 
         }
-        ss4=GJ_Helper.FunStr(ss4);
+        categoryCode=GJ_Helper.FunStr(categoryCode);
         bindRepeater();
         
     }
@@ -155,16 +151,16 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
     {
         string sql = Change.q("");
 
-        if (ss1 == Change.q("MAA="))
+        if (searchFlag == Change.q("MAA="))
         {
        
-            btxs.Text = Change.q("") + ss3 + Change.q("HSA=");
+            btxs.Text = Change.q("") + keyword + Change.q("HSA=");
 
-            string xx = Server.UrlEncode(ss3);
-            xx = xx.Replace(Change.q("JQA="), Change.q("fgA="));
+            string encodedKeyword = Server.UrlEncode(keyword);
+            encodedKeyword = encodedKeyword.Replace(Change.q("JQA="), Change.q("fgA="));
 
-            sql = Change.q("") + xx + Change.q("JQAnAA==");
-            sql = sql + Change.q("") + xx + Change.q("JQAnAA==");
+            sql = Change.q("") + encodedKeyword + Change.q("JQAnAA==");
+            sql = sql + Change.q("") + encodedKeyword + Change.q("JQAnAA==");
             sql = sql + Change.q("IABvAHIAZABlAHIAIABiAHkAIABmAHAAcAB4AA==");
         }
         else
@@ -173,19 +169,19 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
             sql = sql + Change.q("IABvAHIAZABlAHIAIABiAHkAIABmAHAAcAB4AA==");
         }
 
-        if (ss4 !=Change.q("awA="))
+        if (categoryCode !=Change.q("awA="))
         {
-            btxs.Text = GJ_Helper.sd(GJ_DB.fl(ss4))+Change.q("RlXBVBdSaIg=");
-            sql = Change.q("") + (ss4 == null ? ss4 : ss4.Replace("'", "''")) + Change.q("JwA=");
+            btxs.Text = GJ_Helper.sd(GJ_DB.fl(categoryCode))+Change.q("RlXBVBdSaIg=");
+            sql = Change.q("") + (categoryCode == null ? categoryCode : categoryCode.Replace("'", "''")) + Change.q("JwA=");
 
             sql = sql + Change.q("IABvAHIAZABlAHIAIABiAHkAIABmAHAAcAB4AA==");
 
         }
         DataTable dt = GJ_DB.dt(sql);
 
-        pages = dt.Rows.Count;
+        rowCount = dt.Rows.Count;
 
-        if (pages == 0)
+        if (rowCount == 0)
         {
             nodate.Text = Change.q("");
         }
@@ -195,11 +191,11 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         PagedDataSource pds = new PagedDataSource();
         pds.AllowPaging = true;
         pds.PageSize = pageSize;
-        pds.CurrentPageIndex = Convert.ToInt32(curindex) - 1;
+        pds.CurrentPageIndex = curindex - 1;
         pds.DataSource = dt.DefaultView;
         Repeater1.DataSource = pds;
         Repeater1.DataBind();
-      PageInfo.InnerHtml = GJ_DB.BuildPagers(pages, curindex, ss2, pageSize);
+      PageInfo.InnerHtml = GJ_DB.BuildPagers(rowCount, curindex, pagerQuery, pageSize);
 
   
         Repeater1.Dispose();
@@ -207,28 +203,28 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        ss2 = Change.q("") + Server.UrlEncode(TextBox1.Text.ToString());
+        pagerQuery = Change.q("") + Server.UrlEncode(TextBox1.Text);
 
 
-        Response.Redirect(Change.q("") + ss2);
+        Response.Redirect(Change.q("") + pagerQuery);
     }
 
     public string wordd(string p)
     {
-        string ToString = p;
+        string result = p;
 
-        if (ss1 == Change.q("MAA="))
+        if (searchFlag == Change.q("MAA="))
         {
             try
             {
-                ToString = p.Replace(ss3, Change.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + ss3 + Change.q("PAAvAGYAbwBuAHQAPgA="));
+                result = p.Replace(keyword, Change.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + keyword + Change.q("PAAvAGYAbwBuAHQAPgA="));
             }
             catch
             {
             }
         }
 
-        return ToString;
+        return result;
     }
     public string fl(string p)
     {
@@ -239,10 +235,10 @@ public class admin2_sp1 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
     }
     public string pp(string p)
     {
-        string adfs = Change.q("");
-        adfs = GJ_Helper.sd(p);
+        string text = Change.q("");
+        text = GJ_Helper.sd(p);
 
-        return adfs;
+        return text;
     }
     public string sj(string p, string p2)
     {

@@ -15,9 +15,9 @@ public class admin2_sp3 : System.Web.UI.Page
 	protected HtmlGenericControl PageInfo;
 	protected HtmlForm form1;
 
-	string fsbi = Str.q("MAA=");
-	string accessCode = Str.q("MAA=");
-	string siteKey = "";
+	string categoryFilter = Str.q("MAA=");
+	string userLevel = Str.q("MAA=");
+	string userId = "";
 	string categoryId = Str.q("MAA=");
 	string categoryInfo = Str.q("");
 	public admin2_sp3()
@@ -28,13 +28,12 @@ public class admin2_sp3 : System.Web.UI.Page
 	{
 		try
 		{
-			accessCode = MELTEBEX.GJ_Helper.getgj();
-			string[] parts = accessCode.Split('|');
-			string key = parts[0];
-			string code = parts[2];
-			siteKey = key;
-			accessCode = code;
-			if (code != Str.q("OQA5AA=="))
+			userLevel = MELTEBEX.GJ_Helper.getgj();
+			string[] parts = userLevel.Split('|');
+			string level = parts[2];
+			userId = parts[0];
+			userLevel = level;
+			if (level != Str.q("OQA5AA=="))
 			{
 				Response.Write(Str.q(""));
 				return;
@@ -50,7 +49,7 @@ public class admin2_sp3 : System.Web.UI.Page
 		{
 			categoryId = Request.QueryString[Str.q("bABiAA==")].ToString();
 			categoryId = MELTEBEX.GJ_Helper.FunStr(categoryId);
-			fsbi = categoryId;
+			categoryFilter = categoryId;
 			categoryInfo = MELTEBEX.GJ_Helper.sc5(categoryId);
 			try
 			{
@@ -66,7 +65,7 @@ public class admin2_sp3 : System.Web.UI.Page
 	private void BindList()
 	{
 		string sql = Str.q("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAMAAwACAAKgAgAGYAcgBvAG0AIABHAEoAXwBTAHAARwA=");
-		sql = sql + Str.q("IAB3AGgAZQByAGUAIABmAHMAYgBmAG0AIAA9ACcA") + (fsbi ?? "").Replace("'", "''") + Str.q("JwA=");
+		sql = sql + Str.q("IAB3AGgAZQByAGUAIABmAHMAYgBmAG0AIAA9ACcA") + (categoryFilter ?? "").Replace("'", "''") + Str.q("JwA=");
 		sql += Str.q("");
 		DataTable table = MELTEBEX.GJ_DB.dt(sql);
 		if (table.Rows.Count == 0)
@@ -107,7 +106,7 @@ public class admin2_sp3 : System.Web.UI.Page
 
 	public string ghxs(string p)
 	{
-		string html = string.Concat(Str.q("WwA8AGEAIABoAHIAZQBmAD0AIgBzAHAAMwBhAC4AYQBzAHAAeAA/AGkAZAA9AA=="), p, Str.q("JgBzAGMAPQA="), fsbi, Str.q("IgA+AO5POWU8AC8AYQA+AF0AIAA="));
+		string html = string.Concat(Str.q("WwA8AGEAIABoAHIAZQBmAD0AIgBzAHAAMwBhAC4AYQBzAHAAeAA/AGkAZAA9AA=="), p, Str.q("JgBzAGMAPQA="), categoryFilter, Str.q("IgA+AO5POWU8AC8AYQA+AF0AIAA="));
 		html = html + Str.q("WwA8AGEAIABoAHIAZQBmAD0AIgBqAGEAdgBhAHMAYwByAGkAcAB0ADoAOwAiACAAbwBuAGMAbABpAGMAawA9ACIAaQBmACgAYwBvAG4AZgBpAHIAbQAoACcAbniaWyBSZJZka0ZVwVQGUnt8F1Q/ACcAKQApAHsAeAB6ADIAKAAnAA==") + p + Str.q("");
 		return html;
 	}

@@ -18,8 +18,8 @@ public class admin2_sp3a : System.Web.UI.Page
 	protected Label Label1;
 	protected HtmlForm form1;
 
-    string accessCode = "";
-    string siteKey = "";
+    string userLevel = "";
+    string userId = "";
 	string categoryId = Str.q("MAA=");
 	public admin2_sp3a()
 	{
@@ -29,13 +29,12 @@ public class admin2_sp3a : System.Web.UI.Page
 	{
 		try
 		{
-			accessCode = MELTEBEX.GJ_Helper.getgj();
-			string[] parts = accessCode.Split('|');
-			string key = parts[0];
-			string code = parts[2];
-			siteKey = key;
-			accessCode = code;
-			if (code != Str.q("OQA5AA=="))
+			userLevel = MELTEBEX.GJ_Helper.getgj();
+			string[] parts = userLevel.Split('|');
+			string level = parts[2];
+			userId = parts[0];
+			userLevel = level;
+			if (level != Str.q("OQA5AA=="))
 			{
 				Response.Write(Str.q(""));
 				return;

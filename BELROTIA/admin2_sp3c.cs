@@ -14,8 +14,8 @@ public class admin2_sp3c : System.Web.UI.Page
 	string action = Str.q("MAA=");
 	string message = "";
 	string deletedIds = "";
-    string accessCode = "";
-    string siteKey = "";
+    string userLevel = "";
+    string userId = "";
     string ids = "";
     string command = "";
     string itemCode = ""; 
@@ -31,13 +31,12 @@ public class admin2_sp3c : System.Web.UI.Page
 	{
 		try
 		{
-			accessCode = MELTEBEX.GJ_Helper.getgj();
-			string[] parts = accessCode.Split('|');
-			string key = parts[0];
-			string code = parts[2];
-			siteKey = key;
-			accessCode = code;
-			if (code != Str.q("OQA5AA=="))
+			userLevel = MELTEBEX.GJ_Helper.getgj();
+			string[] parts = userLevel.Split('|');
+			string level = parts[2];
+			userId = parts[0];
+			userLevel = level;
+			if (level != Str.q("OQA5AA=="))
 			{
 				Response.Write(Str.q(""));
 				return;
@@ -51,8 +50,8 @@ public class admin2_sp3c : System.Web.UI.Page
 
 		try
 		{
-			command = Request[Str.q("")].ToString().Trim();
-			ids = Request[Str.q("")].ToString().Trim();
+			command = Request[Str.q("")].Trim();
+			ids = Request[Str.q("")].Trim();
 			if (command == Str.q("MQA="))
 			{
 				action = Str.q("MQA=");
@@ -98,10 +97,10 @@ public class admin2_sp3c : System.Web.UI.Page
 		{
 			try
 			{
-				itemCode = Request[Str.q("VABlAHgAdABCAG8AeAAxAA==")].ToString().Trim();
-				itemName = Request[Str.q("VABlAHgAdABCAG8AeAAyAA==")].ToString().Trim();
+				itemCode = Request[Str.q("VABlAHgAdABCAG8AeAAxAA==")].Trim();
+				itemName = Request[Str.q("VABlAHgAdABCAG8AeAAyAA==")].Trim();
 				categoryId = Request.Form[Str.q("RAByAG8AcABEAG8AdwBuAEwAaQBzAHQAMwA=")].ToString();
-				sortOrder = Request[Str.q("VABlAHgAdABCAG8AeAAzAA==")].ToString().Trim();
+				sortOrder = Request[Str.q("VABlAHgAdABCAG8AeAAzAA==")].Trim();
 			}
 			catch
 			{
@@ -212,10 +211,10 @@ public class admin2_sp3c : System.Web.UI.Page
 			message = message + HttpUtility.HtmlEncode(id) + Str.q("");
 			return;
 		}
-		string owner = MELTEBEX.GJ_Helper.sc3(id);
+		string categoryCode = MELTEBEX.GJ_Helper.sc3(id);
 		string sql = Str.q("cwBlAGwAZQBjAHQAIAAqACAAZgByAG8AbQAgAEcASgBfAFMAcAAgAGEALABHAEoAXwBTAHAARwAgAGIAIAB3AGgAZQByAGUAIABhAC4AZgBwAGYAbAA9AGIALgBmAHMAYgBsAGIA");
 		sql = sql + Str.q("IABhAG4AZAAgAGYAcwBiAGkAZAA9ACAA") + id;
-		sql = sql + Str.q("") + owner + Str.q("JwA=");
+		sql = sql + Str.q("") + categoryCode + Str.q("JwA=");
 		DataTable table = MELTEBEX.GJ_DB.dt(sql);
 		if (table.Rows.Count > 0)
 		{
