@@ -11,19 +11,18 @@ public class hr : System.Web.UI.Page
 {
     protected Label Label1;
     protected HtmlForm form1;
-    string js = c.q("MAA=");
-    string code = "";
+    string userLevel = c.q("MAA=");
+    string userId = "";
     protected void Page_Load(object sender, EventArgs e)
     {
-        try { js = MELTEBEX.GJ_Helper.getgj(); string userIn = js.Split('|')[0].ToString(); string mobile = js.Split('|')[1].ToString(); string loginValidate = js.Split('|')[2].ToString(); code = userIn; js = loginValidate; if (loginValidate != c.q("OQA5AA=="))
+        try { userLevel = MELTEBEX.GJ_Helper.getgj(); string id = userLevel.Split('|')[0]; string level = userLevel.Split('|')[2]; userId = id; userLevel = level; if (level != c.q("OQA5AA=="))
             {
                 Response.Write(c.q("")); return;
             }
         }
         catch
         {
-            string msg = MELTEBEX.GJ_Helper.dll(c.q("MwA="));
-            Response.Write(msg); return;
+            Response.Write(MELTEBEX.GJ_Helper.dll(c.q("MwA="))); return;
         }
         Bind();
     }
@@ -37,20 +36,20 @@ public class hr : System.Web.UI.Page
         gsNum = dt.Rows.Count;
         if (gsNum > 0)
         {
-            string tstr = "";
-            string wxnuma = "";
+            string itemId = "";
+            string itemName = "";
             for (int i = 0; i < gsNum; i++)
             {
-                tstr = dt.Rows[i][c.q("")].ToString();
-                wxnuma = dt.Rows[i][c.q("")].ToString(); divstr += c.q("") + tstr + c.q("IgA+AA==");
-                if (i == gsNum - 1) { divstr += c.q("") + tstr + c.q("YQAiACAAbwBuAGMAbABpAGMAawA9ACIAYwBoAGUAYwBrAGYAbwByAG0AKAAnAA==") + tstr + c.q("") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("") + tstr + c.q("YQAnACkAOwAiACAAIABzAHQAeQBsAGUAPQAiAGMAdQByAHMAbwByADoAaABhAG4AZAA7AGIAYQBjAGsAZwByAG8AdQBuAGQAOgB1AHIAbAAoAGkAbQBnAC8AcwB4AC4AZwBpAGYAKQAgAG4AbwAtAHIAZQBwAGUAYQB0ADsAIgA+ACAADf88AGkAbQBnACAAcwByAGMAPQAnAGkAbQBnAC8AdABiAC4AZwBpAGYAJwAgAGIAbwByAGQAZQByAD0AMAA+ACAA") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("PAAvAGQAaQB2AD4A"); divstr += c.q("") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("IgAgAHMAdAB5AGwAZQA9ACIAcABhAGQAZABpAG4AZwAtAGwAZQBmAHQAOgAxADAAcAB4ADsAZABpAHMAcABsAGEAeQA6AG4AbwBuAGUAOwAiAD4APAAvAGQAaQB2AD4A"); }
-                else { divstr += c.q("") + tstr + c.q("YQAiACAAbwBuAGMAbABpAGMAawA9ACIAYwBoAGUAYwBrAGYAbwByAG0AKAAnAA==") + tstr + c.q("") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("") + tstr + c.q("YQAnACkAOwAiACAAIABzAHQAeQBsAGUAPQAiAGMAdQByAHMAbwByADoAaABhAG4AZAA7AGIAYQBjAGsAZwByAG8AdQBuAGQAOgB1AHIAbAAoAGkAbQBnAC8AcwB4AC4AZwBpAGYAKQAgAHIAZQBwAGUAYQB0AC0AeQA7ACIAPgAgAA3/PABpAG0AZwAgAHMAcgBjAD0AJwBpAG0AZwAvAHQAYgAuAGcAaQBmACcAIABiAG8AcgBkAGUAcgA9ADAAPgAgAA==") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("PAAvAGQAaQB2AD4A"); divstr += c.q("") + MELTEBEX.GJ_Helper.sd(wxnuma) + c.q("IgAgAHMAdAB5AGwAZQA9ACIAYgBhAGMAawBnAHIAbwB1AG4AZAA6AHUAcgBsACgAaQBtAGcALwBzAHgALgBnAGkAZgApACAAcgBlAHAAZQBhAHQALQB5ADsAcABhAGQAZABpAG4AZwAtAGwAZQBmAHQAOgAxADAAcAB4ADsAZABpAHMAcABsAGEAeQA6AG4AbwBuAGUAOwAiAD4APAAvAGQAaQB2AD4A"); }
+                itemId = dt.Rows[i][c.q("")].ToString();
+                itemName = dt.Rows[i][c.q("")].ToString(); divstr += c.q("") + itemId + c.q("IgA+AA==");
+                if (i == gsNum - 1) { divstr += c.q("") + itemId + c.q("YQAiACAAbwBuAGMAbABpAGMAawA9ACIAYwBoAGUAYwBrAGYAbwByAG0AKAAnAA==") + itemId + c.q("") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("") + itemId + c.q("YQAnACkAOwAiACAAIABzAHQAeQBsAGUAPQAiAGMAdQByAHMAbwByADoAaABhAG4AZAA7AGIAYQBjAGsAZwByAG8AdQBuAGQAOgB1AHIAbAAoAGkAbQBnAC8AcwB4AC4AZwBpAGYAKQAgAG4AbwAtAHIAZQBwAGUAYQB0ADsAIgA+ACAADf88AGkAbQBnACAAcwByAGMAPQAnAGkAbQBnAC8AdABiAC4AZwBpAGYAJwAgAGIAbwByAGQAZQByAD0AMAA+ACAA") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("PAAvAGQAaQB2AD4A"); divstr += c.q("") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("IgAgAHMAdAB5AGwAZQA9ACIAcABhAGQAZABpAG4AZwAtAGwAZQBmAHQAOgAxADAAcAB4ADsAZABpAHMAcABsAGEAeQA6AG4AbwBuAGUAOwAiAD4APAAvAGQAaQB2AD4A"); }
+                else { divstr += c.q("") + itemId + c.q("YQAiACAAbwBuAGMAbABpAGMAawA9ACIAYwBoAGUAYwBrAGYAbwByAG0AKAAnAA==") + itemId + c.q("") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("") + itemId + c.q("YQAnACkAOwAiACAAIABzAHQAeQBsAGUAPQAiAGMAdQByAHMAbwByADoAaABhAG4AZAA7AGIAYQBjAGsAZwByAG8AdQBuAGQAOgB1AHIAbAAoAGkAbQBnAC8AcwB4AC4AZwBpAGYAKQAgAHIAZQBwAGUAYQB0AC0AeQA7ACIAPgAgAA3/PABpAG0AZwAgAHMAcgBjAD0AJwBpAG0AZwAvAHQAYgAuAGcAaQBmACcAIABiAG8AcgBkAGUAcgA9ADAAPgAgAA==") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("PAAvAGQAaQB2AD4A"); divstr += c.q("") + MELTEBEX.GJ_Helper.sd(itemName) + c.q("IgAgAHMAdAB5AGwAZQA9ACIAYgBhAGMAawBnAHIAbwB1AG4AZAA6AHUAcgBsACgAaQBtAGcALwBzAHgALgBnAGkAZgApACAAcgBlAHAAZQBhAHQALQB5ADsAcABhAGQAZABpAG4AZwAtAGwAZQBmAHQAOgAxADAAcAB4ADsAZABpAHMAcABsAGEAeQA6AG4AbwBuAGUAOwAiAD4APAAvAGQAaQB2AD4A"); }
                 divstr += c.q("PAAvAGQAaQB2AD4A");
             }
-            string scode = dt.Rows[0][c.q("")].ToString();
-            string ssd = dt.Rows[0][c.q("")].ToString();
-            ssd = MELTEBEX.GJ_Helper.sd(ssd);
-            divstr = divstr + c.q("") + scode + c.q("") + ssd + c.q("") + scode + c.q("");
+            string firstItemId = dt.Rows[0][c.q("")].ToString();
+            string firstItemName = dt.Rows[0][c.q("")].ToString();
+            firstItemName = MELTEBEX.GJ_Helper.sd(firstItemName);
+            divstr = divstr + c.q("") + firstItemId + c.q("") + firstItemName + c.q("") + firstItemId + c.q("");
             Label1.Text = divstr;
         }
         dt.Dispose();

@@ -9,27 +9,25 @@ using System.Web.UI.HtmlControls;
 using MELTEBEX;
 
 public partial class admin2_xx1a : System.Web.UI.Page {
-    private string qq = "";
-    private string qgh = "";
+    private string userLevel = "";
+    private string userId = "";
     protected void Page_Load(object sender, EventArgs e) {
         Response.Buffer = true;
         Response.ExpiresAbsolute = System.DateTime.Now.AddSeconds(-1);
         Response.Expires = 0;
         Response.CacheControl = "";
         try {
-            qq = GJ_Helper.getgj();
-            string q1 = qq.Split('|')[0].ToString();
-            string q2 = qq.Split('|')[1].ToString();
-            string q5 = qq.Split('|')[2].ToString();
-            qgh = q1;
-            qq = q5;
-            if (q5 != c.q("OQA5AA==")) {
+            userLevel = GJ_Helper.getgj();
+            string id = userLevel.Split('|')[0];
+            string level = userLevel.Split('|')[2];
+            userId = id;
+            userLevel = level;
+            if (level != c.q("OQA5AA==")) {
                 Response.Write("");
                 return;
             }
         } catch {
-            string ssq = GJ_Helper.dll(c.q("MwA="));
-            Response.Write(ssq);
+            Response.Write(GJ_Helper.dll(c.q("MwA=")));
             return;
         }
         if (this.Page.IsPostBack == false) {
@@ -49,23 +47,23 @@ public partial class admin2_xx1a : System.Web.UI.Page {
     private void GetNews(String newsid) {
         string openSQlStr = "";
         openSQlStr = openSQlStr + c.q("") + newsid + c.q("JwA7AA==");
-        DataTable newpath = GJ_DB.dt(openSQlStr);
-        int count = newpath.Rows.Count;
+        DataTable dt = GJ_DB.dt(openSQlStr);
+        int count = dt.Rows.Count;
         if (count > 0) {
 
-            TextBox1.Text = GJ_Helper.sd(newpath.Rows[0][c.q("ZgB4AGIAdAA=")].ToString());/*标题*/
-            TextBox2.Text = newpath.Rows[0][c.q("ZgB4AHAAeAA=")].ToString();/*排序值*/
-            hrr.Text = GJ_Helper.sd(GJ_DB.fl2(newpath.Rows[0][c.q("")].ToString()));/*标签*/
-            HiddenField1.Value = newpath.Rows[0][c.q("")].ToString();/*id*/
-            hid_mbbd.Value = GJ_Helper.sd(newpath.Rows[0][c.q("ZgB4AHoAdwA=")].ToString()).Replace(c.q("JABkAHoAJAAvAA=="), c.q("LgAuAC8A"));
-            string oden = "";
-            oden = oden + c.q("") + newpath.Rows[0][c.q("")].ToString() + c.q("JwA7AA==");/*属性*/
-            DropDownList1.Text = newpath.Rows[0][c.q("")].ToString();
-            Label1.Text = c.q("") + oden + c.q("PAAvAHMAYwByAGkAcAB0AD4A");
+            TextBox1.Text = GJ_Helper.sd(dt.Rows[0][c.q("ZgB4AGIAdAA=")].ToString());/*标题*/
+            TextBox2.Text = dt.Rows[0][c.q("ZgB4AHAAeAA=")].ToString();/*排序值*/
+            hrr.Text = GJ_Helper.sd(GJ_DB.fl2(dt.Rows[0][c.q("")].ToString()));/*标签*/
+            HiddenField1.Value = dt.Rows[0][c.q("")].ToString();/*id*/
+            hid_mbbd.Value = GJ_Helper.sd(dt.Rows[0][c.q("ZgB4AHoAdwA=")].ToString()).Replace(c.q("JABkAHoAJAAvAA=="), c.q("LgAuAC8A"));
+            string attrHtml = "";
+            attrHtml = attrHtml + c.q("") + dt.Rows[0][c.q("")].ToString() + c.q("JwA7AA==");/*属性*/
+            DropDownList1.Text = dt.Rows[0][c.q("")].ToString();
+            Label1.Text = c.q("") + attrHtml + c.q("PAAvAHMAYwByAGkAcAB0AD4A");
         } else {
             Label1.Text = c.q("");
         }
-        newpath.Dispose();
+        dt.Dispose();
     }
     private void showxb() {
         DropDownList1.Items.Add(new ListItem(c.q(""), c.q("MQA=")));
