@@ -28,22 +28,21 @@ public partial class Receive : System.Web.UI.Page
     protected string status_msg;
     protected string str;
 
-    private string licenseInfo = "";
-    private string siteId = "";
+    private string userLevel = "";
+    private string userId = "";
     protected void Page_Load(object sender, EventArgs e)
     {
         try
         {
-            licenseInfo = GJ_Helper.getgj();
-            string siteCode = licenseInfo.Split('|')[0].ToString();
-            string licenseState = licenseInfo.Split('|')[2].ToString();
-            this.siteId = siteCode;
-            licenseInfo = licenseState;
+            userLevel = GJ_Helper.getgj();
+            string id = userLevel.Split('|')[0];
+            string level = userLevel.Split('|')[2];
+            this.userId = id;
+            userLevel = level;
         }
         catch
         {
-            string jxm = GJ_Helper.dll(c.q("MAA="));
-            Response.Write(jxm);
+            Response.Write(GJ_Helper.dll(c.q("MAA=")));
             return;
         }
     
@@ -70,7 +69,7 @@ public partial class Receive : System.Web.UI.Page
                 sql = sql + c.q("");
                 sql = sql + c.q("WwBmAHYAMQAwAF0APQAnADEAJwA=");
                 sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + (v_oid ?? "").Replace("'", "''") + c.q("JwA=");
-                sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + siteId + c.q("JwA=");
+                sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
                 try
                 {
                     GJ_DB.Sqlc(sql);
@@ -90,7 +89,7 @@ public partial class Receive : System.Web.UI.Page
         }
     }
     private string GetSecureKey(){
-        string VipAlipay = "";
+        string secureKey = "";
         string sqlStr = "";
         if (GJ_Jh.getsz(c.q("MgAwAA=="), c.q("MAA=")) == c.q("MQA="))
         {
@@ -101,13 +100,13 @@ public partial class Receive : System.Web.UI.Page
             sqlStr = c.q("");
         }
         DataTable dt = GJ_DB.dt(sqlStr);
-        int tarArr = dt.Rows.Count;
-        if (tarArr > 0)
+        int rowCount = dt.Rows.Count;
+        if (rowCount > 0)
         {
-            VipAlipay = dt.Rows[0][c.q("ZgB2ADUA")].ToString();
+            secureKey = dt.Rows[0][c.q("ZgB2ADUA")].ToString();
         }
         dt.Dispose();
-        return VipAlipay;
+        return secureKey;
     }
 
 

@@ -13,23 +13,22 @@ using Com.Alipay;
 
 public partial class return_url2 : System.Web.UI.Page
 {
-    private string licenseInfo = "";
-    private string siteId = "";
+    private string userLevel = "";
+    private string userId = "";
     
     protected void Page_Load(object sender, EventArgs e)
     {
         try
         {
-            licenseInfo = GJ_Helper.getgj();
-            string siteCode = licenseInfo.Split('|')[0].ToString();
-            string licenseState = licenseInfo.Split('|')[2].ToString();
-            this.siteId = siteCode;
-            licenseInfo = licenseState;
+            userLevel = GJ_Helper.getgj();
+            string id = userLevel.Split('|')[0];
+            string level = userLevel.Split('|')[2];
+            this.userId = id;
+            userLevel = level;
         }
         catch
         {
-            string jxm = GJ_Helper.dll(c.q("MAA="));
-            Response.Write(jxm);
+            Response.Write(GJ_Helper.dll(c.q("MAA=")));
             return;
         }
         SortedDictionary<string, string> sArray = GetRequestGet();
@@ -49,7 +48,7 @@ public partial class return_url2 : System.Web.UI.Page
                     sql = sql + c.q("");
                     sql = sql + c.q("WwBmAHYAMQAwAF0APQAnADIAJwA=");
                     sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + (out_trade_no ?? "").Replace("'", "''") + c.q("JwA=");
-                    sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + siteId + c.q("JwA=");
+                    sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
                     try
                     {
                         GJ_DB.Sqlc(sql);
