@@ -43,18 +43,18 @@ namespace BELROTIA
                 }
                 if (category == GJ_CF.qs("MgA="))//法律案例
                 {
-                    checkData1();
+                    LoadLegalCases();
                 }
                 else if (category == GJ_CF.qs("MwA="))//国外案例
                 {
-                    checkData2();
+                    LoadForeignCases();
                 }
                 else if (category == GJ_CF.qs("NAA="))//用户定义对象
                 {
                 }
             }
         }
-        private void checkData1()
+        private void LoadLegalCases()
         {
             string str = "";
             int iRows = 0;
@@ -134,7 +134,7 @@ namespace BELROTIA
             }
             dt1.Dispose();
         }
-        private void checkData2()
+        private void LoadForeignCases()
         {
             string str = "";
             int iRows = 0;

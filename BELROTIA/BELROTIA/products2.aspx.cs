@@ -22,7 +22,7 @@ namespace BELROTIA
         int PageSize = 12;
         int PageIndex = 1;
         string sh = c.q("MQA=");
-        string s = c.q("");
+        string keyword = c.q("");
         string seotitle = "";
 
         public products2()
@@ -50,18 +50,17 @@ namespace BELROTIA
             seotitle = GJ_Jh.getsz(c.q("MQAwAA=="),c.q("MAA="));
             if ((Request.QueryString[c.q("")] != null))
             {
-                string PageIndex_temp = Request.QueryString[c.q("")].ToString();
-                if (!int.TryParse(PageIndex_temp, out PageIndex) || PageIndex < 1)
+                if (!int.TryParse(Request.QueryString[c.q("")].ToString(), out PageIndex) || PageIndex < 1)
                 {
                     PageIndex = 1;
                 }
             }
-            SportPager();
+            BindPagedList();
             Page.Title = seotitle+c.q("IAAtACAA4lYtjUZVwVQ=");
         }
 
         //  分页公共代码
-        private void SportPager()
+        private void BindPagedList()
         {
             string sql = "";
             if (GJ_Jh.getsz(c.q("MgAwAA=="), c.q("MAA="))==c.q("MQA="))
@@ -78,21 +77,21 @@ namespace BELROTIA
                 sql = sql + c.q("") + DateTime.Now.ToString() + c.q("JwApADwAMAA=");
                 sql += c.q("IABvAHIAZABlAHIAIABiAHkAIABmAHQAcAB4AA==");
             }
-            DataTable dtNews = GJ_DB.dt(sql);
-            recordCount = dtNews.Rows.Count;	//取得记录总数
+            DataTable dtProducts = GJ_DB.dt(sql);
+            recordCount = dtProducts.Rows.Count;	//取得记录总数
             spsm.Text = recordCount.ToString();
             if (recordCount == 0)
             {
                 nodate.Text = c.q("");
 
             }
-            dtNews.Dispose();
+            dtProducts.Dispose();
             System.Web.UI.WebControls.PagedDataSource ps = null;	//声明分页控件
             ps = new System.Web.UI.WebControls.PagedDataSource();  //创建对象
             ps.AllowPaging = true;  //是否启动分页功能
             ps.PageSize = PageSize;	//显示多少条
-            ps.CurrentPageIndex =Convert.ToInt32(PageIndex)- 1;	//减去一条信息，从0开始计数
-            ps.DataSource = dtNews.DefaultView;	//绑定数据源
+            ps.CurrentPageIndex =PageIndex - 1;	//减去一条信息，从0开始计数
+            ps.DataSource = dtProducts.DefaultView;	//绑定数据源
             Repeater1.DataSource = ps;
             Repeater1.DataBind();	//数据绑定显示
             //调用公共方法，生成分页页码
@@ -117,7 +116,7 @@ namespace BELROTIA
             {
                 try
                 {
-                    wz = p.Replace(s, c.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + s + c.q("PAAvAGYAbwBuAHQAPgA="));
+                    wz = p.Replace(keyword, c.q("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AJwBmAGYAMAAwADAAMAAnAD4A") + keyword + c.q("PAAvAGYAbwBuAHQAPgA="));
                 }
                 catch
                 {
@@ -128,9 +127,7 @@ namespace BELROTIA
         }
         public string fl(string p)
         {
-            string wzyk=p;
-            wzyk = GJ_Helper.sd(GJ_DB.fl(wzyk));
-            return wzyk;
+            return GJ_Helper.sd(GJ_DB.fl(p));
         }
         public string gets()
         {

@@ -21,9 +21,9 @@ namespace BELROTIA
         int pagesN = 1;//当前页数
         string PageStr = Bl.L("");
 
-        string exedate = "";
-        string exeTime = "";
-        string exeVcPnM4 = "";
+        string userId = "";
+        string userName = "";
+        string userLevel = "";
         string wheres1b = Bl.L("MAA=");
 
         string model = "";
@@ -51,9 +51,9 @@ namespace BELROTIA
         {
             try
             {
-                exeVcPnM4 = MELTEBEX.GJ_Helper.getgj();
-                string d = exeVcPnM4.Split('|')[0].ToString(); string t = exeVcPnM4.Split('|')[1].ToString(); string v = exeVcPnM4.Split('|')[2].ToString();
-                exedate = d; exeTime = t; exeVcPnM4 = v;
+                userLevel = MELTEBEX.GJ_Helper.getgj();
+                string id = userLevel.Split('|')[0]; string name = userLevel.Split('|')[1]; string level = userLevel.Split('|')[2];
+                userId = id; userName = name; userLevel = level;
             }
             catch { }
 
@@ -61,8 +61,7 @@ namespace BELROTIA
 
             if (Request.QueryString.Get(Bl.L("")) != null)//取第几页
             {
-                string te = Request.QueryString.Get(Bl.L("")).ToString();
-                if (!int.TryParse(te, out pagesN) || pagesN < 1)
+                if (!int.TryParse(Request.QueryString.Get(Bl.L("")).ToString(), out pagesN) || pagesN < 1)
                 {
                     pagesN = 1;//正常页数
                 }
@@ -75,19 +74,18 @@ namespace BELROTIA
                 PageStr = PageStr.Replace(Bl.L("bABiAD0A"), "");
                 PageStr = Server.UrlDecode(PageStr);//URL解码
                 //删页码
-                int s1 = 0;
-                int s2 = 0;
-                int num = 0;
+                int start = 0;
+                int end = 0;
                 int length = 0;
                 if (PageStr.IndexOf(Bl.L("")) > 0)
                 {
-                    s1 = 0; s2 = PageStr.IndexOf(Bl.L("")); num = s1; length = s2 - s1;
-                    wheres1b = PageStr.Substring(num, length);
+                    start = 0; end = PageStr.IndexOf(Bl.L("")); length = end - start;
+                    wheres1b = PageStr.Substring(start, length);
                 }
                 else if (PageStr.IndexOf(Bl.L("cABpAGQAPQA=")) > 0)
                 {
-                    s1 = 0; s2 = PageStr.IndexOf(Bl.L("")); num = s1; length = s2 - s1;
-                    wheres1b = PageStr.Substring(num, length);
+                    start = 0; end = PageStr.IndexOf(Bl.L("")); length = end - start;
+                    wheres1b = PageStr.Substring(start, length);
                 }
                 else
                 {
@@ -144,20 +142,20 @@ namespace BELROTIA
                 for (int i = 0; i < limitRows; i++)
                 {
                     string gxfl = GJ_Helper.sd(dt.Rows[i][Bl.L("")].ToString());
-                    string f10 = GJ_Helper.sd(dt.Rows[i][Bl.L("ZgBjAHoAeAA=")].ToString());
-                    f10 = f10.Replace(Bl.L("LAA="), Bl.L("DP8="));//中文逗号
-                    int count = f10.Split('，').Length;
+                    string options = GJ_Helper.sd(dt.Rows[i][Bl.L("ZgBjAHoAeAA=")].ToString());
+                    options = options.Replace(Bl.L("LAA="), Bl.L("DP8="));//中文逗号
+                    int count = options.Split('，').Length;
                     string buf = "";
                     for (int a = 0; a < count; a++)
                     {
-                        string ff1 = f10.Split('，')[a].ToString();
+                        string option = options.Split('，')[a];
                         if (a == 0)
                         {
-                            buf = buf + Bl.L("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgByAGEAZABpAG8AIgAgAG4AYQBtAGUAPQAiAHgAegA=") + i + Bl.L("IgAgAGkAZAA9ACIAcgA=") + i + Bl.L("IgAgAHYAYQBsAHUAZQA9ACIA") + ff1 + Bl.L("IgAgAGMAaABlAGMAawBlAGQAPQAiAGMAaABlAGMAawBlAGQAIgAgAG8AbgBjAGwAaQBjAGsAPQAiAGoAcwBzAGMAKAAnADEAMgAxACcALAAnAA==") + mdstr + Bl.L("JwApADsAIgA+ACYAbgBiAHMAcAA7AA==") + ff1 + Bl.L("");
+                            buf = buf + Bl.L("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgByAGEAZABpAG8AIgAgAG4AYQBtAGUAPQAiAHgAegA=") + i + Bl.L("IgAgAGkAZAA9ACIAcgA=") + i + Bl.L("IgAgAHYAYQBsAHUAZQA9ACIA") + option + Bl.L("IgAgAGMAaABlAGMAawBlAGQAPQAiAGMAaABlAGMAawBlAGQAIgAgAG8AbgBjAGwAaQBjAGsAPQAiAGoAcwBzAGMAKAAnADEAMgAxACcALAAnAA==") + mdstr + Bl.L("JwApADsAIgA+ACYAbgBiAHMAcAA7AA==") + option + Bl.L("");
                         }
                         else
                         {
-                            buf = buf + Bl.L("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgByAGEAZABpAG8AIgAgAG4AYQBtAGUAPQAiAHgAegA=") + i + Bl.L("IgAgAGkAZAA9ACIAcgA=") + i + Bl.L("IgAgAHYAYQBsAHUAZQA9ACIA") + ff1 + Bl.L("IgAgACAAbwBuAGMAbABpAGMAawA9ACIAagBzAHMAYwAoACcAMQAyADEAJwAsACcA") + mdstr + Bl.L("JwApADsAIgA+ACYAbgBiAHMAcAA7AA==") + ff1 + Bl.L("");
+                            buf = buf + Bl.L("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgByAGEAZABpAG8AIgAgAG4AYQBtAGUAPQAiAHgAegA=") + i + Bl.L("IgAgAGkAZAA9ACIAcgA=") + i + Bl.L("IgAgAHYAYQBsAHUAZQA9ACIA") + option + Bl.L("IgAgACAAbwBuAGMAbABpAGMAawA9ACIAagBzAHMAYwAoACcAMQAyADEAJwAsACcA") + mdstr + Bl.L("JwApADsAIgA+ACYAbgBiAHMAcAA7AA==") + option + Bl.L("");
                         }
                     }
                     pxstr = pxstr + gxfl + Bl.L("Gv8=") + buf + Bl.L("PABiAHIALwA+AA==");
@@ -217,7 +215,7 @@ namespace BELROTIA
 
         }
         //产品详情
-        private void LoadProduct(string f)
+        private void LoadProduct(string productId)
         {
             if (Request.Cookies[Bl.L("")] == null)
             {
@@ -229,11 +227,11 @@ namespace BELROTIA
                 string strs = Bl.L("");
                 if (GJ_Jh.getsz(Bl.L("MgAwAA=="), Bl.L("MAA=")) == Bl.L("MQA="))
                 {
-                    strs = strs + Bl.L("") + f + Bl.L("JwA=");
+                    strs = strs + Bl.L("") + productId + Bl.L("JwA=");
                 }
                 else
                 {
-                    strs = strs + Bl.L("IAB3AGgAZQByAGUAIABmAHAAaQBkAD0A") + long.Parse(f, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    strs = strs + Bl.L("IAB3AGgAZQByAGUAIABmAHAAaQBkAD0A") + long.Parse(productId, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 DataTable dt = GJ_DB.dt(strs);
                 int rowCount = dt.Rows.Count;
@@ -320,9 +318,9 @@ namespace BELROTIA
                     GJ_cook.cookieadd(Bl.L(""), Bl.L("QwBsAG4ANQA="), profl);
 
                     //标题/////////////////////////////////
-                    string lan1 = GJ_Helper.sd(probt);
-                    s1.Text = lan1;
-                    html_title = lan1 + Bl.L("IAAtACAA") + html_title;
+                    string title = GJ_Helper.sd(probt);
+                    s1.Text = title;
+                    html_title = title + Bl.L("IAAtACAA") + html_title;
                     s2.Text = Bl.L("RlXBVBZ/91Ma/w==") + dt.Rows[0][Bl.L("ZgBwAGIAaAA=")].ToString();
                     s3.Text = dt.Rows[0][Bl.L("")].ToString();
                     s4.Text = dt.Rows[0][Bl.L("")].ToString();
@@ -337,17 +335,17 @@ namespace BELROTIA
                     string shuxin = dt.Rows[0][Bl.L("")].ToString();
                     string fwtj = dt.Rows[0][Bl.L("ZgBwAHoAbAA=")].ToString();
 
-                    string mmms = "";
-                    mmms = mmms + Bl.L("") + daihao + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("") + pinpai + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("") + jxhh + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("") + mingcheng + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("") + shuxin + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("") + fwtj + Bl.L("JwA7AA==");
-                    mmms = mmms + Bl.L("");
-                    mmms = mmms + Bl.L("") + smallpic1 + Bl.L("JwA7AA==");
+                    string description = "";
+                    description = description + Bl.L("") + daihao + Bl.L("JwA7AA==");
+                    description = description + Bl.L("") + pinpai + Bl.L("JwA7AA==");
+                    description = description + Bl.L("") + jxhh + Bl.L("JwA7AA==");
+                    description = description + Bl.L("") + mingcheng + Bl.L("JwA7AA==");
+                    description = description + Bl.L("") + shuxin + Bl.L("JwA7AA==");
+                    description = description + Bl.L("") + fwtj + Bl.L("JwA7AA==");
+                    description = description + Bl.L("");
+                    description = description + Bl.L("") + smallpic1 + Bl.L("JwA7AA==");
 
-                    Label1.Text = Bl.L("") + mmms + Bl.L("PAAvAHMAYwByAGkAcAB0AD4A");
+                    Label1.Text = Bl.L("") + description + Bl.L("PAAvAHMAYwByAGkAcAB0AD4A");
 
                 }
                 else
@@ -364,38 +362,36 @@ namespace BELROTIA
         }
         public string getzt()
         {
-            string wrs = Bl.L("") + pic1;
-            return wrs;
+            return Bl.L("") + pic1;
         }
 
         public string getdt()
         {
-            string wrs = Bl.L("") + bigpic1;
-            return wrs;
+            return Bl.L("") + bigpic1;
         }
         public string getat()
         {
-            string wrs = "";
-            wrs = Bl.L("PABhACAAaAByAGUAZgA9ACIAagBhAHYAYQBzAGMAcgBpAHAAdAA6AGcAagBoAHQAKAAnAHUAcABsAG8AYQBkAC8AcwBwAC8A") + pic1 + Bl.L("") + bigpic1 + Bl.L("") + smallpic1 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
+            string html = "";
+            html = Bl.L("PABhACAAaAByAGUAZgA9ACIAagBhAHYAYQBzAGMAcgBpAHAAdAA6AGcAagBoAHQAKAAnAHUAcABsAG8AYQBkAC8AcwBwAC8A") + pic1 + Bl.L("") + bigpic1 + Bl.L("") + smallpic1 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
 
             if (smallpic2 != "")
             {
-                wrs = wrs + Bl.L("") + pic2 + Bl.L("") + bigpic2 + Bl.L("") + smallpic2 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
+                html = html + Bl.L("") + pic2 + Bl.L("") + bigpic2 + Bl.L("") + smallpic2 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
             }
             if (smallpic3 != "")
             {
-                wrs = wrs + Bl.L("") + pic3 + Bl.L("") + bigpic3 + Bl.L("") + smallpic3 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
+                html = html + Bl.L("") + pic3 + Bl.L("") + bigpic3 + Bl.L("") + smallpic3 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
             }
             if (smallpic4 != "")
             {
-                wrs = wrs + Bl.L("") + pic4 + Bl.L("") + bigpic4 + Bl.L("") + smallpic4 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
+                html = html + Bl.L("") + pic4 + Bl.L("") + bigpic4 + Bl.L("") + smallpic4 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
             }
             if (smallpic5 != "")
             {
-                wrs = wrs + Bl.L("") + pic5 + Bl.L("") + bigpic5 + Bl.L("") + smallpic5 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
+                html = html + Bl.L("") + pic5 + Bl.L("") + bigpic5 + Bl.L("") + smallpic5 + Bl.L("IgAgAHcAaQBkAHQAaAA9ACIANQAwAHAAeAAiACAAaABlAGkAZwBoAHQAPQAiADUAMABwAHgAIgAvAD4APAAvAGEAPgA=");
             }
 
-            return wrs;
+            return html;
         }
         public string getid()
         {
@@ -403,32 +399,31 @@ namespace BELROTIA
         }
         public static string gsid(string gsidstr)
         {
-            string ggids = Bl.L("MAA=");
+            string id = Bl.L("MAA=");
             string strs = Bl.L("") + (gsidstr ?? "").Replace("'", "''") + Bl.L("JwA=");
             DataTable dt = MELTEBEX.GJ_DB.dt(strs);
             int rowCount = dt.Rows.Count;
             if (rowCount > 0)
             {
-                ggids = dt.Rows[0][Bl.L("")].ToString();
+                id = dt.Rows[0][Bl.L("")].ToString();
 
             }
             dt.Dispose();
-            return ggids;
+            return id;
         }
         //相关产品列表
         private void LoadProductList(string fl)
         {
-            DataSet ds = new DataSet();
             string strs = "";
             if (GJ_Jh.getsz(Bl.L("MgAwAA=="), Bl.L("MAA=")) == Bl.L("MQA="))
             {
                 strs = Bl.L("") + fl + Bl.L("");
-                if (exedate == "") strs = strs + Bl.L("IABhAG4AZAAgAGYAdgAxADEAPQAnADEAJwA=");
+                if (userId == "") strs = strs + Bl.L("IABhAG4AZAAgAGYAdgAxADEAPQAnADEAJwA=");
             }
             else
             {
                 strs = Bl.L("") + fl + Bl.L("");
-                if (exedate == "") strs = strs + Bl.L("IABhAG4AZAAgAGYAdgAxADEAPQAxAA==");
+                if (userId == "") strs = strs + Bl.L("IABhAG4AZAAgAGYAdgAxADEAPQAxAA==");
             }
             strs += Bl.L("IABvAHIAZABlAHIAIABiAHkAIABmAHYANAAgAGQAZQBzAGMA");
             DataTable dt = MELTEBEX.GJ_DB.dt(strs);
@@ -436,18 +431,17 @@ namespace BELROTIA
 
             if (localrs == 0)
             {
-                string strf = Bl.L("");
-                Label3.Text = strf;
+                Label3.Text = Bl.L("");
             }
 
             dt.Dispose();
 
-            PagedDataSource ac = new PagedDataSource();
-            ac.AllowPaging = true;
-            ac.PageSize = rowsum;
-            ac.CurrentPageIndex = System.Convert.ToInt32(pagesN) - 1;
-            ac.DataSource = dt.DefaultView;
-            Repeater2.DataSource = ac;
+            PagedDataSource pagedData = new PagedDataSource();
+            pagedData.AllowPaging = true;
+            pagedData.PageSize = rowsum;
+            pagedData.CurrentPageIndex = pagesN - 1;
+            pagedData.DataSource = dt.DefaultView;
+            Repeater2.DataSource = pagedData;
             Repeater2.DataBind();
             string buf = PageStr;
             if (model != "")
@@ -464,25 +458,25 @@ namespace BELROTIA
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string giu = Bl.L("MQA=");
-            string gtg = "";
-            if (TextBox1.Text.ToString() == "")
+            string submitFlag = Bl.L("MQA=");
+            string errorMessage = "";
+            if (TextBox1.Text == "")
             {
-                giu = Bl.L("MAA=");
-                gtg = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnAPeLk49lUblwxItja4dlAf8nACkAOwA8AC8AcwBjAHIAaQBwAHQAPgA=");
+                submitFlag = Bl.L("MAA=");
+                errorMessage = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnAPeLk49lUblwxItja4dlAf8nACkAOwA8AC8AcwBjAHIAaQBwAHQAPgA=");
             }
-            if (exedate == "")
+            if (userId == "")
             {
-                giu = Bl.L("MAA=");
-                gtg = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnALFiSWsM//eLSFF7dkaWRlXOVw5UjVG5cMSLAf8nACkAOwA8AC8AcwBjAHIAaQBwAHQAPgA=");
+                submitFlag = Bl.L("MAA=");
+                errorMessage = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnALFiSWsM//eLSFF7dkaWRlXOVw5UjVG5cMSLAf8nACkAOwA8AC8AcwBjAHIAaQBwAHQAPgA=");
             }
-            if (giu == Bl.L("MQA="))
+            if (submitFlag == Bl.L("MQA="))
             {
                 SubmitComment();
             }
             else
             {
-                Labeljs2.Text = gtg;
+                Labeljs2.Text = errorMessage;
                 Button1.Focus();
             }
         }
@@ -491,30 +485,26 @@ namespace BELROTIA
         private void SubmitComment()
         {
             string pdd = Bl.L("MAA=");
-            string pub11 = TextBox1.Text.ToString().Replace(Bl.L("JwA="), Bl.L("JwAnAA==")); ;//留言内容
-            pub11 = GJ_Helper.FunStr(pub11);
+            string content = TextBox1.Text.Replace(Bl.L("JwA="), Bl.L("JwAnAA=="));//留言内容
+            content = GJ_Helper.FunStr(content);
 
-            string vp = Server.UrlEncode(pub11);
-            vp = vp.Replace(Bl.L("JQA="), Bl.L("fgA="));
+            string encodedContent = Server.UrlEncode(content);
+            encodedContent = encodedContent.Replace(Bl.L("JQA="), Bl.L("fgA="));
 
-            string u5 = model;
-            string pub15 = exeTime;
-            string pub16 = exedate;
-
-            DateTime dt2 = System.DateTime.Now;
-            dt2 = Convert.ToDateTime(dt2.ToString());
-            string t1 = dt2.ToString();
-            string aw = Bl.L("");
-            aw = aw + pdd + Bl.L("JwAsACAAJwA=");
-            aw = aw + vp + Bl.L("JwAsACAAJwA=");
-            aw = aw + u5 + Bl.L("JwAsACAAJwA=");
-            aw = aw + pub15 + Bl.L("JwAsACAAJwA=");
-            aw = aw + pub16 + Bl.L("JwAsACAAJwA=");
-            aw = aw + t1 + Bl.L("");
+            DateTime now = System.DateTime.Now;
+            now = Convert.ToDateTime(now.ToString());
+            string nowText = now.ToString();
+            string sql = Bl.L("");
+            sql = sql + pdd + Bl.L("JwAsACAAJwA=");
+            sql = sql + encodedContent + Bl.L("JwAsACAAJwA=");
+            sql = sql + model + Bl.L("JwAsACAAJwA=");
+            sql = sql + userName + Bl.L("JwAsACAAJwA=");
+            sql = sql + userId + Bl.L("JwAsACAAJwA=");
+            sql = sql + nowText + Bl.L("");
 
             try
             {
-                GJ_DB.Sqlc(aw);
+                GJ_DB.Sqlc(sql);
                 Labeljs.Text = Bl.L("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgBhAGwAZQByAHQAKAAnABBin1LQY6ROuXDEiwH/JwApADsAdwBpAG4AZABvAHcALgBsAG8AYwBhAHQAaQBvAG4APQAnAHAAcwBoAG8AdwAuAGEAcwBwAHgAPwBsAGIAPQA=") + HttpUtility.JavaScriptStringEncode(wheres1b) + Bl.L("") + HttpUtility.JavaScriptStringEncode(model) + Bl.L("JgAjAHoAbAAnADsAPAAvAHMAYwByAGkAcAB0AD4A");//提交成功!
             }
             catch
