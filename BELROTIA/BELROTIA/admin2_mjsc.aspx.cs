@@ -42,16 +42,14 @@ namespace BELROTIA
 
             /////2、#获取用户登录相关信息
             string id;
-            string part2;
-            string part3;
+            string userLevel;
             try
             {
                 userInfo = GJ_Helper.getgj();
-                id = userInfo.Split('|')[0].ToString();
-                part2 = userInfo.Split('|')[1].ToString();
-                part3 = userInfo.Split('|')[2].ToString();
+                id = userInfo.Split('|')[0];
+                userLevel = userInfo.Split('|')[2];
                 userId = id;
-                userInfo = part3;
+                userInfo = userLevel;
             }
             catch
             {
@@ -98,15 +96,15 @@ namespace BELROTIA
                     ownerId = userId;
                     shText1 = Request[c.q("cwBoAFQAZQB4AHQAMQA=")].ToString();
                     category = "";
-                    shText2 = Request[c.q("cwBoAFQAZQB4AHQAMgA=")].ToString().Trim();
-                    shText3 = Request[c.q("cwBoAFQAZQB4AHQAMwA=")].ToString().Trim();
-                    shText5 = Request[c.q("cwBoAFQAZQB4AHQANQA=")].ToString().Trim();
-                    shText4 = Request[c.q("cwBoAFQAZQB4AHQANAA=")].ToString().Trim();
+                    shText2 = Request[c.q("cwBoAFQAZQB4AHQAMgA=")].Trim();
+                    shText3 = Request[c.q("cwBoAFQAZQB4AHQAMwA=")].Trim();
+                    shText5 = Request[c.q("cwBoAFQAZQB4AHQANQA=")].Trim();
+                    shText4 = Request[c.q("cwBoAFQAZQB4AHQANAA=")].Trim();
                     status1 = c.q("MAA=");
                     status2 = c.q("MAA=");
-                    country = Request[c.q("YwBvAHUAbgB0AHIAeQA=")].ToString().Trim();
-                    city = Request[c.q("YwBpAHQAeQA=")].ToString().Trim();
-                    ttText1 = Request[c.q("dAB0AFQAZQB4AHQAMQA=")].ToString().Trim();
+                    country = Request[c.q("YwBvAHUAbgB0AHIAeQA=")].Trim();
+                    city = Request[c.q("YwBpAHQAeQA=")].Trim();
+                    ttText1 = Request[c.q("dAB0AFQAZQB4AHQAMQA=")].Trim();
 
                 }
                 catch
@@ -333,31 +331,31 @@ namespace BELROTIA
                 }
 
                 /////附加功能模块，邮箱推送
-                string Nr = c.q("");
-                string Pl = c.q("");
-                string Qs = c.q("");
-                string Ey = c.q("");
-                string mailSetting3 = c.q("");
-                string mailSetting7 = c.q("");
-                string mailSetting2 = c.q("");
-                mailSetting2 = getsz(c.q("MgA="), c.q(""));
-                mailSetting3 = getsz(c.q("MwA="), c.q(""));
-                mailSetting7 = getsz(c.q("NwA="), c.q(""));
-                Pl = getsz(c.q("MQA="), c.q(""));
-                Nr = getsz(c.q("OQA="), c.q(""));
-                Qs = userId + c.q("8l0LTqKLVVM=") + dateTimeString + c.q("");
-                Ey = c.q("ootVUxZ/91Ma/w==") + dateTimeString + c.q("");
-                Ey += c.q("NmUnjbpOGv8=") + GJ_Helper.sd(shText1) + c.q("");
-                Ey += c.q("") + GJ_Helper.sd(country) + c.q("");
-                Ey += c.q("") + GJ_Helper.sd(city) + c.q("");
-                Ey += c.q("") + GJ_Helper.sd(shText2) + c.q("");
-                Ey += c.q("") + shText3 + c.q("");
-                Ey += c.q("") + shText4 + c.q("");
-                Ey += c.q("") + shText5 + c.q("");
-                Ey += c.q("0VNoeaxiNFka/w==") + GJ_Helper.sd(ttText1) + c.q("");
-                Ey += c.q("ootVUztg9048aBr/") + orderTotal + c.q("");
-                Ey += c.q("ootVUwdZ6GyAe+13WXUAihr/") + GJ_Helper.sd(remark) + c.q("");
-                GJ_yjfs.fmail(Nr, Pl, Qs, Ey, mailSetting3, mailSetting7, mailSetting2);
+                string mailTo = c.q("");
+                string mailFrom = c.q("");
+                string mailSubject = c.q("");
+                string mailBody = c.q("");
+                string mailHost = c.q("");
+                string mailPassword = c.q("");
+                string mailUser = c.q("");
+                mailUser = getsz(c.q("MgA="), c.q(""));
+                mailHost = getsz(c.q("MwA="), c.q(""));
+                mailPassword = getsz(c.q("NwA="), c.q(""));
+                mailFrom = getsz(c.q("MQA="), c.q(""));
+                mailTo = getsz(c.q("OQA="), c.q(""));
+                mailSubject = userId + c.q("8l0LTqKLVVM=") + dateTimeString + c.q("");
+                mailBody = c.q("ootVUxZ/91Ma/w==") + dateTimeString + c.q("");
+                mailBody += c.q("NmUnjbpOGv8=") + GJ_Helper.sd(shText1) + c.q("");
+                mailBody += c.q("") + GJ_Helper.sd(country) + c.q("");
+                mailBody += c.q("") + GJ_Helper.sd(city) + c.q("");
+                mailBody += c.q("") + GJ_Helper.sd(shText2) + c.q("");
+                mailBody += c.q("") + shText3 + c.q("");
+                mailBody += c.q("") + shText4 + c.q("");
+                mailBody += c.q("") + shText5 + c.q("");
+                mailBody += c.q("0VNoeaxiNFka/w==") + GJ_Helper.sd(ttText1) + c.q("");
+                mailBody += c.q("ootVUztg9048aBr/") + orderTotal + c.q("");
+                mailBody += c.q("ootVUwdZ6GyAe+13WXUAihr/") + GJ_Helper.sd(remark) + c.q("");
+                GJ_yjfs.fmail(mailTo, mailFrom, mailSubject, mailBody, mailHost, mailPassword, mailUser);
             }
             else
             {

@@ -13,12 +13,12 @@ namespace BELROTIA
     {
                 protected System.Web.UI.HtmlControls.HtmlForm form1;
 
-                string hd = c.q("MAA=");
-                string back = "";
+                string action = c.q("MAA=");
+                string message = "";
                 string cid = "";
                 string rid = "";
-                string UId = "";
-                string SFz = "";
+                string userLevel = "";
+                string userId = "";
                 string adminID = "";
                 string doFrom = "";
 
@@ -37,21 +37,20 @@ namespace BELROTIA
 
 
 
-            string gongjiid = "";
+            string userInfo = "";
             try
             {
 
-                gongjiid = GJ_Helper.getgj();
+                userInfo = GJ_Helper.getgj();
 
-                SFz = gongjiid.Split('|')[0];
+                userId = userInfo.Split('|')[0];
 
-                UId = gongjiid.Split('|')[2];
+                userLevel = userInfo.Split('|')[2];
 
             }
             catch
             {
-                string jinzhi = GJ_Helper.dll(c.q("MAA="));
-                Response.Write(jinzhi);
+                Response.Write(GJ_Helper.dll(c.q("MAA=")));
                 return;
 
             }
@@ -61,57 +60,57 @@ namespace BELROTIA
                 doFrom = Request.Form[c.q("")].ToString();
                 adminID = Request.Form[c.q("")].ToString();
 
-                hd = doFrom;
+                action = doFrom;
 
 
 
             }
             catch
             {
-                hd = c.q("MAA=");
-                back += c.q("DQAKAB1Sy1kWUzFZJY0CMA==");
+                action = c.q("MAA=");
+                message += c.q("DQAKAB1Sy1kWUzFZJY0CMA==");
             }
 
 
 
 
-            if (hd == c.q("MgAwADEA") ||
-                hd == c.q("MQA=") ||
-                 hd ==c.q("NQA=") ||
-                 hd == c.q("OAA=") ||
-                  hd ==c.q("OQA=")||
-                   hd == c.q("NgA=") ||
-                    hd ==c.q("NwA=")||
-                      hd ==c.q("MgAwAA==") ||
+            if (action == c.q("MgAwADEA") ||
+                action == c.q("MQA=") ||
+                 action ==c.q("NQA=") ||
+                 action == c.q("OAA=") ||
+                  action ==c.q("OQA=")||
+                   action == c.q("NgA=") ||
+                    action ==c.q("NwA=")||
+                      action ==c.q("MgAwAA==") ||
                      
-                      hd == c.q("MgAxAA==") ||
-                       hd ==c.q("MwAwAA==") ||
-                        hd ==c.q("MwAxAA==") ||
-                           hd == c.q("NAAwAA==") ||
-                          hd ==c.q("NAAxAA==") ||
-                            hd ==c.q("NQAxAA==") ||
-                            hd == c.q("NQAyAA==")
+                      action == c.q("MgAxAA==") ||
+                       action ==c.q("MwAwAA==") ||
+                        action ==c.q("MwAxAA==") ||
+                           action == c.q("NAAwAA==") ||
+                          action ==c.q("NAAxAA==") ||
+                            action ==c.q("NQAxAA==") ||
+                            action == c.q("NQAyAA==")
 
                                    )
             {
                 if (adminID == "")
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA=");
+                    message += c.q("DQAKAPeLSFEJkOligYnNZFxPhHb5W2GMAjA=");
                 }
             }
 
             if (doFrom == "")
             {
-                hd = c.q("MAA=");
+                action = c.q("MAA=");
 
-                back += c.q("");
+                message += c.q("");
             }
 
             
-            if (hd == c.q("NAA=")||
-                hd == c.q("NQA="))
+            if (action == c.q("NAA=")||
+                action == c.q("NQA="))
             {
                 try
                 {
@@ -122,17 +121,17 @@ namespace BELROTIA
                     lxdh = Request[c.q("")].ToString();
                     lxdz = Request[c.q("")].ToString();
                     userType = Request[c.q("")].ToString();
-                    country = Request[c.q("YwBvAHUAbgB0AHIAeQA=")].ToString().Trim();
-                    city = Request[c.q("YwBpAHQAeQA=")].ToString().Trim();
+                    country = Request[c.q("YwBvAHUAbgB0AHIAeQA=")].Trim();
+                    city = Request[c.q("YwBpAHQAeQA=")].Trim();
 
 
 
                 }
                 catch
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("DQAKAB1Sy1kWUzFZJY0CMA==");
+                    message += c.q("DQAKAB1Sy1kWUzFZJY0CMA==");
                 }
 
 
@@ -140,39 +139,39 @@ namespace BELROTIA
 
                 if (n == "")
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("8u9DTVTwTZ4=");
+                    message += c.q("8u9DTVTwTZ4=");
                 }
 
                 if (f == "")
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("8u+Fb7iC3U70gRCT");
+                    message += c.q("8u+Fb7iC3U70gRCT");
                 }
 
                 if (lxdz == "")
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("8u9DTVTwTZ45bgqKSS5+zH5I");
+                    message += c.q("8u9DTVTwTZ45bgqKSS5+zH5I");
                 }
 
                 if (!GJ_Yz.IsNumeric(userType))
                 {
-                    hd = c.q("MAA=");
+                    action = c.q("MAA=");
 
-                    back += c.q("");
+                    message += c.q("");
                 }
 
                 if (lxdh != "")
                 {
                     if (!GJ_Yz.IsNumeric2(lxdh))
                     {
-                        hd = c.q("MAA=");
+                        action = c.q("MAA=");
 
-                        back += c.q("");
+                        message += c.q("");
                     }
                 }
 
@@ -180,9 +179,9 @@ namespace BELROTIA
                 {
                     if (!GJ_Yz.IsNumeric(qq))
                     {
-                        hd = c.q("MAA=");
+                        action = c.q("MAA=");
 
-                        back += c.q("");
+                        message += c.q("");
                     }
                 }
 
@@ -192,9 +191,9 @@ namespace BELROTIA
                     {
                         if (GJ_Yz.mm(Userpassw) != "")
                         {
-                            hd = c.q("MAA=");
+                            action = c.q("MAA=");
 
-                            back += GJ_Yz.mm(Userpassw);
+                            message += GJ_Yz.mm(Userpassw);
                         }
                     }
                 }
@@ -207,7 +206,7 @@ namespace BELROTIA
 
 
 
-            if (hd == c.q("NQA="))
+            if (action == c.q("NQA="))
             {
 
            
@@ -226,11 +225,11 @@ namespace BELROTIA
 
 
 
-            back = back + (c.q("PQA9AA==") + cid + c.q("PQA9AA==") +
-                hd + c.q("PQA9AA==") +
+            message = message + (c.q("PQA9AA==") + cid + c.q("PQA9AA==") +
+                action + c.q("PQA9AA==") +
                 rid);
 
-            Response.Write(back);
+            Response.Write(message);
         }
 
         private void Bianji()
@@ -266,17 +265,17 @@ namespace BELROTIA
                 sql = sql + c.q("") + Userpassw + c.q("JwAsAA==");
             }
             sql = sql + c.q("") + userType + c.q("JwA=");
-            sql = sql + c.q("") + SFz + c.q("JwA=");
+            sql = sql + c.q("") + userId + c.q("JwA=");
 
             try
             {
                 GJ_DB.Sqlc(sql);
 
-                back += c.q("DQAKAO5POWUQYp9S");
+                message += c.q("DQAKAO5POWUQYp9S");
             }
             catch
             {
-                back += c.q("idV6UYDmkA==");
+                message += c.q("idV6UYDmkA==");
             }
 
 

@@ -36,12 +36,12 @@ namespace BELROTIA
         #endregion
 
         string nd = "";
-        string gj = "";
-        string lx = "";
+        string userInfo = "";
+        string userId = "";
         string dh1 = "";
-        string nsid = "";
-        string jt = "";
-        string sf1 = "";
+        string payAmount = "";
+        string orderId = "";
+        string payMethod = "";
         static readonly object balanceLock = new object();
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -52,47 +52,38 @@ namespace BELROTIA
 
             try
             {
-                gj = MELTEBEX.GJ_Helper.getgj();
-                string gj1 = gj;
-                string[] g_short_temp1 = gj1.Split('|');
-                string id = g_short_temp1[0].ToString();
-                string gj2 = gj;
-                string[] g_short_temp2 = gj2.Split('|');
-                string nu = g_short_temp2[1].ToString();
-                string gj3 = gj;
-                string[] g_short_temp3 = gj3.Split('|');
-                string pw = g_short_temp3[2].ToString();
-                lx = id;
-                gj = pw;
+                userInfo = MELTEBEX.GJ_Helper.getgj();
+                string id = userInfo.Split('|')[0];
+                string userLevel = userInfo.Split('|')[2];
+                userId = id;
+                userInfo = userLevel;
             }
             catch
             {
-                string dll = MELTEBEX.GJ_Helper.dll(c.q("MAA="));
-                Response.Write(dll);
+                Response.Write(MELTEBEX.GJ_Helper.dll(c.q("MAA=")));
                 return;
             }
             if (Request.QueryString[c.q("")] != null)
             {
-                string da = MELTEBEX.GJ_Helper.FunStr(Request.QueryString[c.q("")].ToString());
-                jt = Request.Form[c.q("")];
-                nsid = Request.Form[c.q("")];
-                sf1 = Request.Form[c.q("")];
-                if (sf1 == c.q("MQA=")) {
+                orderId = Request.Form[c.q("")];
+                payAmount = Request.Form[c.q("")];
+                payMethod = Request.Form[c.q("")];
+                if (payMethod == c.q("MQA=")) {
                     RequestPartnerTradePay();
                 }
-                if (sf1 == c.q("MgA=")) {
+                if (payMethod == c.q("MgA=")) {
                     RequestDirectPay();
                 }
-                if (sf1 == c.q("NgA=")) {
+                if (payMethod == c.q("NgA=")) {
                     lock (balanceLock) { PayFromBalance(); }
                 }
-                if (sf1 == c.q("NQA=")) {
+                if (payMethod == c.q("NQA=")) {
                     UpdateOrderStatus();
                 }
-                if (sf1 == c.q("NwA=")) {
+                if (payMethod == c.q("NwA=")) {
                     ShowFirstBankInfo();
                 }
-                if (sf1 == c.q("OQA=")) {
+                if (payMethod == c.q("OQA=")) {
                     ShowSecondBankInfo();
                 }
 
@@ -106,14 +97,14 @@ namespace BELROTIA
         private void RequestPartnerTradePay()
         {
 
-            string http1 = c.q("aAB0AHQAcAA6AC8ALwA=") + Request.ServerVariables[c.q("SABUAFQAUABfAEgATwBTAFQA")];
+            string baseUrl = c.q("aAB0AHQAcAA6AC8ALwA=") + Request.ServerVariables[c.q("SABUAFQAUABfAEgATwBTAFQA")];
             string service = c.q("MQA=");
-            string return_url = http1 + c.q("");
-            string notify_url = http1 + c.q("LwByAGUAdAB1AHIAbgBfAHUAcgBsADEALgBhAHMAcAB4AA==");
+            string return_url = baseUrl + c.q("");
+            string notify_url = baseUrl + c.q("LwByAGUAdAB1AHIAbgBfAHUAcgBsADEALgBhAHMAcAB4AA==");
             string out_trade_no = GetPayConfigValue();
-            string subject = jt;
-            string body = jt;
-            string total_fee = nsid;
+            string subject = orderId;
+            string body = orderId;
+            string total_fee = payAmount;
             string payment_type = c.q("MQA=");
             string show_url = c.q("MAAuADAAMAA=");
             string anti_phishing_key = c.q("RQBYAFAAUgBFAFMAUwA=");
@@ -156,14 +147,14 @@ namespace BELROTIA
         private void RequestDirectPay()
         {
 
-            string http1 = c.q("aAB0AHQAcAA6AC8ALwA=") + Request.ServerVariables[c.q("SABUAFQAUABfAEgATwBTAFQA")];
+            string baseUrl = c.q("aAB0AHQAcAA6AC8ALwA=") + Request.ServerVariables[c.q("SABUAFQAUABfAEgATwBTAFQA")];
             string service = c.q("MQA=");
-            string return_url = http1 + c.q("");
-            string notify_url = http1 + c.q("LwByAGUAdAB1AHIAbgBfAHUAcgBsADIALgBhAHMAcAB4AA==");
+            string return_url = baseUrl + c.q("");
+            string notify_url = baseUrl + c.q("LwByAGUAdAB1AHIAbgBfAHUAcgBsADIALgBhAHMAcAB4AA==");
             string out_trade_no = GetPayConfigValue();
-            string subject = jt;
-            string body = jt;
-            string total_fee = nsid;
+            string subject = orderId;
+            string body = orderId;
+            string total_fee = payAmount;
             string show_url = "";
             string anti_phishing_key = "";
             string exter_invoke_ip = "";
@@ -194,41 +185,38 @@ namespace BELROTIA
 
 
 
-            string t1 = "";
-            t1 = GetUserBalance();
-            double t2 = 0;
-            double t3 = 0;
-            t2 = System.Convert.ToDouble(t1);
-            t3 = System.Convert.ToDouble(nsid);
-            if (t3 > 0 && t2 >= t3)
+            string balanceText = GetUserBalance();
+            double balance = System.Convert.ToDouble(balanceText);
+            double amount = System.Convert.ToDouble(payAmount);
+            if (amount > 0 && balance >= amount)
             {
-                string d5 = c.q("MAA="); t2 = t2 - t3;
+                string balanceSaved = c.q("MAA="); balance = balance - amount;
 
-                string t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBVAHMAZQByACAAcwBlAHQAIAA=") + c.q("");
-                t4 = t4 + t2 + c.q("JwA=");
-                t4 = t4 + c.q("") + lx + c.q("JwA=");
+                string sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBVAHMAZQByACAAcwBlAHQAIAA=") + c.q("");
+                sql = sql + balance + c.q("JwA=");
+                sql = sql + c.q("") + userId + c.q("JwA=");
                 try
                 {
-                    MELTEBEX.GJ_DB.Sqlc(t4);
-                    d5 = c.q("MQA=");
+                    MELTEBEX.GJ_DB.Sqlc(sql);
+                    balanceSaved = c.q("MQA=");
                 }
                 catch
                 {
-                    d5 = c.q("MAA=");
+                    balanceSaved = c.q("MAA=");
                 }
-                if (d5 == c.q("MQA=")) {
-                    t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
-                    t4 += c.q("") + c.q("WwBmAHYAMQAwAF0APQAnAA==") + sf1 + c.q("JwA=");
-                    t4 = t4 + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(jt) + c.q("JwA=");
-                    t4 = t4 + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + lx + c.q("JwA=");
+                if (balanceSaved == c.q("MQA=")) {
+                    sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
+                    sql += c.q("") + c.q("WwBmAHYAMQAwAF0APQAnAA==") + payMethod + c.q("JwA=");
+                    sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(orderId) + c.q("JwA=");
+                    sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
                     try
                     {
-                        MELTEBEX.GJ_DB.Sqlc(t4);
-                        Labeljs.Text = c.q("") + HttpUtility.HtmlEncode(jt) + c.q(""); ;
+                        MELTEBEX.GJ_DB.Sqlc(sql);
+                        Labeljs.Text = c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("");
                     }
                     catch
                     {
-                        MELTEBEX.GJ_DB.Sqlc(c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBVAHMAZQByACAAcwBlAHQAIAA=") + c.q("") + t1 + c.q("JwA=") + c.q("") + lx + c.q("JwA="));
+                        MELTEBEX.GJ_DB.Sqlc(c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBVAHMAZQByACAAcwBlAHQAIAA=") + c.q("") + balanceText + c.q("JwA=") + c.q("") + userId + c.q("JwA="));
                         Labeljs.Text = c.q("");
                     }
                 }
@@ -246,14 +234,14 @@ namespace BELROTIA
         private void UpdateOrderStatus()
         {
 
-            string t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
-            t4 += c.q("WwBmAHYAMQAwAF0APQAnAA==") + sf1 + c.q("JwA=");
-            t4 = t4 + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(jt) + c.q("JwA=");
-            t4 = t4 + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + lx + c.q("JwA=");
+            string sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
+            sql += c.q("WwBmAHYAMQAwAF0APQAnAA==") + payMethod + c.q("JwA=");
+            sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(orderId) + c.q("JwA=");
+            sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
             try
             {
-                MELTEBEX.GJ_DB.Sqlc(t4);
-                Labeljs.Text = c.q("") + HttpUtility.HtmlEncode(jt) + c.q(""); ;
+                MELTEBEX.GJ_DB.Sqlc(sql);
+                Labeljs.Text = c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("");
             }
             catch
             {
@@ -265,21 +253,21 @@ namespace BELROTIA
         {
 
 
-            string t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==") + c.q("WwBmAHYAMQAwAF0APQAnAA==") + sf1 + c.q("JwA=");
-            t4 = t4 + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(jt) + c.q("JwA=");
-            t4 = t4 + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + lx + c.q("JwA=");
+            string sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==") + c.q("WwBmAHYAMQAwAF0APQAnAA==") + payMethod + c.q("JwA=");
+            sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(orderId) + c.q("JwA=");
+            sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
             try
             {
-                MELTEBEX.GJ_DB.Sqlc(t4);
+                MELTEBEX.GJ_DB.Sqlc(sql);
             }
             catch
             {
                 Labeljs.Text = c.q("");
             }
             String html = "";
-            html = html + c.q("") + HttpUtility.HtmlEncode(jt) + c.q("PAAvAHMAcABhAG4APgAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwBbADwAYQAgAGgAcgBlAGYAPQAnAG0AbwByAGQAZQByAGEALgBhAHMAcAB4AD8AaQBkAD0A") + HttpUtility.HtmlEncode(HttpUtility.UrlEncode(jt)) + c.q("");
-            html = html + c.q("") + HttpUtility.HtmlEncode(nsid) + c.q("");
-            html = html + c.q("") + HttpUtility.HtmlEncode(jt) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("PAAvAHMAcABhAG4APgAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwBbADwAYQAgAGgAcgBlAGYAPQAnAG0AbwByAGQAZQByAGEALgBhAHMAcAB4AD8AaQBkAD0A") + HttpUtility.HtmlEncode(HttpUtility.UrlEncode(orderId)) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(payAmount) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("");
             bank.Text = c.q("")
                 + html
                 + c.q("PAAvAGQAaQB2AD4ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0APABiAHIAPgA=")
@@ -290,22 +278,22 @@ namespace BELROTIA
         private void ShowSecondBankInfo()
         {
 
-            string t4 = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
-            t4 += c.q("WwBmAHYAMQAwAF0APQAnAA==") + sf1 + c.q("JwA=");
-            t4 = t4 + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(jt) + c.q("JwA=");
-            t4 = t4 + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + lx + c.q("JwA=");
+            string sql = c.q("dQBwAGQAYQB0AGUAIABHAEoAXwBEAGQAIABzAGUAdAAgAA==");
+            sql += c.q("WwBmAHYAMQAwAF0APQAnAA==") + payMethod + c.q("JwA=");
+            sql = sql + c.q("IAB3AGgAZQByAGUAIABmAHYAMQA9ACcA") + SqlText(orderId) + c.q("JwA=");
+            sql = sql + c.q("IABhAG4AZAAgAGYAdgAxADgAPQAnAA==") + userId + c.q("JwA=");
             try
             {
-                MELTEBEX.GJ_DB.Sqlc(t4);
+                MELTEBEX.GJ_DB.Sqlc(sql);
             }
             catch
             {
                 Labeljs.Text = c.q("");
             }
             String html = "";
-            html = html + c.q("") + HttpUtility.HtmlEncode(jt) + c.q("PAAvAHMAcABhAG4APgAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwBbADwAYQAgAGgAcgBlAGYAPQAnAG0AbwByAGQAZQByAGEALgBhAHMAcAB4AD8AaQBkAD0A") + HttpUtility.HtmlEncode(HttpUtility.UrlEncode(jt)) + c.q("");
-            html = html + c.q("") + HttpUtility.HtmlEncode(nsid) + c.q("");
-            html = html + c.q("") + HttpUtility.HtmlEncode(jt) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("PAAvAHMAcABhAG4APgAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwAmAG4AYgBzAHAAOwBbADwAYQAgAGgAcgBlAGYAPQAnAG0AbwByAGQAZQByAGEALgBhAHMAcAB4AD8AaQBkAD0A") + HttpUtility.HtmlEncode(HttpUtility.UrlEncode(orderId)) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(payAmount) + c.q("");
+            html = html + c.q("") + HttpUtility.HtmlEncode(orderId) + c.q("");
             bank.Text = c.q("")
                 + html
                 + c.q("PAAvAGQAaQB2AD4ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0ALQAtAC0APABiAHIAPgA=")
@@ -357,7 +345,7 @@ namespace BELROTIA
         {
 
             string returnStr = "";
-            string sql = c.q("") + lx + c.q("JwA=");
+            string sql = c.q("") + userId + c.q("JwA=");
             DataTable needListdt1 = MELTEBEX.GJ_DB.dt(sql);
             int rows = needListdt1.Rows.Count;
             if (rows > 0)
